@@ -1,0 +1,6 @@
+public enum RenderBillBoardType
+{
+	Normal = 0,
+	Horizontal = 1,
+	Vertical = 2,
+}

@@ -1,0 +1,46 @@
+using UnityEngine;
+
+public class cutterani : MonoBehaviour {
+    private Animator animator;
+    public static cutterani co;
+    public AudioSource cut;
+    void Start()
+    {
+        animator = GetComponent<Animator>();
+    }
+    void Awake()
+    {
+        // Other scripts reach this through cutterani.co, so the last instance to wake is the one
+        // they get.
+        co = this;
+        animator = GetComponent<Animator>();
+    }
+     public void cut11()
+    {
+        animator = GetComponent<Animator>();
+        animator.SetBool("pl", false);
+        // The cutting sound starts two seconds after the animation flag changes.
+        Invoke("cutso", 2f);
+    }
+    private void cutso()
+    {
+        // A repeated call does not restart a sound that is already playing.
+        if (!cut.isPlaying)
+        {
+            cut.Play();
+        }
+    }
+    private void cutsoff()
+    {
+        cut.Stop();
+    }
+    public void cutoff11()
+    {
+        animator = GetComponent<Animator>();
+        animator.SetBool("pl", true);
+        Invoke("cutsoff", 0f);
+    }
+    void Update () {
+		
+	}
+}

@@ -1,0 +1,75 @@
+using UnityEngine;
+
+public class leafcut : MonoBehaviour {
+    public GameObject particle,leaves,rect;
+    /// <summary>
+    /// This is the shared count of leaves still to cut. It is set only on levels 3, 9, 15 and 21,
+    /// and any other level keeps the last value.
+    /// </summary>
+    public static int a;
+    static bool cu;
+    // Use this for initialization
+    void Start () {
+        if(PlayerPrefs.GetInt("LevelNumber")==3)
+        {
+            a = 5;
+        }
+        if (PlayerPrefs.GetInt("LevelNumber") == 9)
+        {
+            a = 8;
+        }
+        if (PlayerPrefs.GetInt("LevelNumber") == 15)
+        {
+            a = 5;
+        }
+        if (PlayerPrefs.GetInt("LevelNumber") == 21)
+        {
+            a = 8;
+        }
+    }
+    void OnTriggerEnter(Collider other)
+    {
+        if (other.gameObject.tag == "cut")
+        { 
+            leaves.gameObject.SetActive(false);
+            particle.gameObject.SetActive(true);
+            Collider collider =GetComponent<Collider>();
+            // Turning off the collider means each leaf counts once.
+            collider.enabled = false;
+            Invoke("cut1of",4f);
+            cu = true;
+
+        }
+    }
+
+    void cut1of()
+    {
+        cutterani.co.cutoff11();
+        thirdpe.th.org1();
+        particle.gameObject.SetActive(false);
+        rect.SetActive(false);
+        // cu is shared by every leaf. It gates the decrement and is set again by any new cut or 3
+        // seconds after a decrement.
+        if (cu)
+        {
+            a--;
+            cu = false;
+            Invoke("cutok", 3);
+        }
+    }
+    void cutok()
+    {
+        cu = true;
+    }
+    void OnTriggerExit(Collider other)
+    {
+        if (other.gameObject.tag == "cut")
+        {
+            particle.gameObject.SetActive(false);
+        }
+    }
+    // Update is called once per frame
+    void Update () {
+		
+	}
+}

@@ -1,0 +1,94 @@
+using UnityEngine;
+
+public class lookats : MonoBehaviour {
+    public GameObject CubeArrow;
+    private Animator animator;
+    public static lookats a;
+	// Use this for initialization
+	void Start () {
+       
+    }
+    void Awake()
+    {
+        // Other scripts reach this through lookats.a, so the last instance to wake wins.
+        a = this;
+        animator = GetComponent<Animator>();
+    }
+    public void plantpulll()
+    {
+        animator.SetBool("plant1", true);
+        // The "plant1" flag stays up for one second, then clears.
+        Invoke("plantoff", 1f);
+        lookat();
+    }
+    void plantoff()
+    {
+        animator.SetBool("plant1", false);
+    }
+    /// <summary>
+    /// Turns the vehicle toward the nearest object tagged "pullplant", then toward the nearest
+    /// "plantcut". When both kinds exist, the second search has the last word. Nothing turns when
+    /// neither tag exists.
+    /// </summary>
+    public void lookat()
+    {
+        if (GameObject.FindWithTag("pullplant") != null)
+        {
+            GameObject[] gos;
+            gos = GameObject.FindGameObjectsWithTag("pullplant");
+            GameObject closest;
+            float distance = Mathf.Infinity;
+            Vector3 position = transform.position;
+            foreach (GameObject go in gos)
+            {
+                Vector3 diff = go.transform.position - position;
+                // Squared distance ranks objects the same way as true distance, without taking a
+                // square root.
+                float curDistance = diff.sqrMagnitude;
+                if (curDistance < distance)
+                {
+                    closest = go;
+                    distance = curDistance;
+                    Vector3 targetDir = go.transform.position - transform.position;
+                    // Flattening the direction keeps the turn to yaw only. A target straight above
+                    // or below gives a zero direction.
+                    targetDir.y = 0.0f;
+                    Quaternion rotation = Quaternion.LookRotation(targetDir);
+                    // The vehicle turns only when a nearer object is found, so each candidate in
+                    // iteration order nudges it, and the nearest one gets the final step. Slerp
+                    // clamps its factor to 1. At 60 fps the factor is 50 × 0.0167 ≈ 0.83, and at
+                    // 20 fps or slower the turn completes in one step.
+                    transform.rotation = Quaternion.Slerp(transform.rotation, rotation, Time.deltaTime * 50);
+                }
+            }
+
+        }
+        if (GameObject.FindWithTag("plantcut") != null)
+        {
+            GameObject[] gos;
+            gos = GameObject.FindGameObjectsWithTag("plantcut");
+            GameObject closest;
+            float distance = Mathf.Infinity;
+            Vector3 position = transform.position;
+            foreach (GameObject go in gos)
+            {
+                Vector3 diff = go.transform.position - position;
+                float curDistance = diff.sqrMagnitude;
+                if (curDistance < distance)
+                {
+                    closest = go;
+                    distance = curDistance;
+                    Vector3 targetDir = go.transform.position - transform.position;
+                    targetDir.y = 0.0f;
+                    Quaternion rotation = Quaternion.LookRotation(targetDir);
+                    transform.rotation = Quaternion.Slerp(transform.rotation, rotation, Time.deltaTime*50);
+                }
+            }
+
+        }
+    }
+    // Update is called once per frame
+    void LateUpdate () {
+		
+	}
+}

@@ -1,0 +1,35 @@
+using UnityEngine;
+
+public class onoff_script : MonoBehaviour {
+    bool shaomao;
+    Renderer rendering;
+	
+	/// <summary>
+	/// Blinks the renderer by toggling it every 0.5 seconds, starting immediately.
+	/// </summary>
+	void Start () {
+        if (rendering != null)
+        {
+            rendering.enabled = true;
+        }
+        // The renderer is fetched here, so the null check above is reached before any assignment.
+        rendering = gameObject.GetComponent<Renderer>();
+        InvokeRepeating("showGogo", 0, 0.5f);
+	}
+    void showGogo()
+    {
+        if (shaomao==false)
+        {
+            rendering.enabled = false;
+            shaomao = true;
+        }
+        else
+        {
+            rendering.enabled = true;
+            shaomao = false;
+        }
+    }
+    void Update () {
+	
+	}
+}

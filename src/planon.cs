@@ -1,0 +1,51 @@
+using UnityEngine;
+
+/// <summary>
+/// Plant drop marker: the player touches it once and a plant appears one second later.
+/// </summary>
+public class planon : MonoBehaviour {
+	public GameObject plant;
+	public static int a;
+	public static planon b;
+	// Use this for initialization
+	void Start () {
+	}
+	/// <summary>
+	/// a is a shared count of markers left; it is only reset for levels 2, 8, 14 and 20, and on
+	/// other levels it keeps its previous value.
+	/// </summary>
+	void Awake(){
+
+		if (PlayerPrefs.GetInt("LevelNumber") == 2){
+			a = 12;
+		}
+		if (PlayerPrefs.GetInt("LevelNumber") == 8){
+			a = 18;
+		}
+		if (PlayerPrefs.GetInt("LevelNumber") == 14){
+			a = 12;
+		}
+		if (PlayerPrefs.GetInt("LevelNumber") == 20){
+			a = 18;
+		}
+		b = this;
+	}
+	void OnTriggerEnter(Collider other) {
+		if(other.gameObject.tag == "Player"){ 
+			Collider coll = GetComponent<Collider>();
+			// Disabling the collider makes each marker count only once.
+			coll.enabled = false;
+			a -- ;
+			Invoke ("pla",1f);
+
+		}
+
+	}
+	void pla(){ 
+		plant.SetActive (true);
+	}
+	// Update is called once per frame
+	void Update () {
+
+	}
+}

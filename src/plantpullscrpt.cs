@@ -1,0 +1,58 @@
+using UnityEngine;
+using System.Collections;
+
+public class plantpullscrpt : MonoBehaviour {
+	public GameObject[] plant;
+	public static int plantnumb = 0; 
+	private bool pulling;
+	// Use this for initialization
+	void Start () {
+	
+	}
+	/// <summary>
+	/// plantnumb is static, so all instances share one plant counter.
+	/// </summary>
+	void OnTriggerEnter(Collider other) {
+		
+		Debug.Log ("plant colliderrr");
+		if(other.gameObject.tag == "pullplant"){
+			StartCoroutine(Example(other));
+			// pulling stops overlapping triggers from raising the count twice while one pull is in
+			// progress, but the coroutine still starts each time.
+			if (!pulling) {
+				plantnumb++;
+			}
+				pulling = true;
+		}
+	}
+	IEnumerator Example(Collider other) {
+		
+		yield return new WaitForSeconds (1);
+		other.gameObject.SetActive (false);
+		// Uses plantnumb as an index, so plant[] needs an entry for every count the player can
+		// reach.
+		plant [plantnumb].SetActive (true);
+	
+		Invoke ("plant1",1.8f);
+	}
+	/// <summary>
+	/// Frees the plant from its parent and constraints and pushes it along its own z axis.
+	/// </summary>
+	void plant1(){ 
+		Rigidbody plants = plant[plantnumb].GetComponent<Rigidbody> ();
+		plants.constraints = RigidbodyConstraints.None;
+		plant [plantnumb].transform.parent = null; 
+		plants.AddRelativeForce (0f,0f,90);
+	
+		// Cleared only here, about 2.8 s after the trigger, so new pulls count again from then on.
+		pulling = false;
+		Invoke("org1",1f);
+	}
+	void org1(){ 
+		thirdpe.th.org ();
+	}
+	// Update is called once per frame
+	void Update () {
+		Debug.Log (plantnumb);
+	}
+}

@@ -1,0 +1,23 @@
+using UnityEngine;
+using UnityEngine.Advertisements;
+
+/// <summary>
+/// The continue button of the fail screen: plays a rewarded video, and rewar is set only when it
+/// was watched to the end. GamePoint handles and clears it.
+/// </summary>
+public class UnityAdsRewardedButton : MonoBehaviour {
+	public static bool rewar;
+	public void ShowRewardedAd () {
+		if (Advertisement.IsReady("rewardedVideo"))
+		{
+			ShowOptions options = new ShowOptions { resultCallback = HandleShowResult };
+			Advertisement.Show("rewardedVideo", options);
+		}
+	}
+	void HandleShowResult (ShowResult result) {
+		if (result == ShowResult.Finished)
+		{
+			rewar = true;
+		}
+	}
+}

@@ -19,9 +19,9 @@ public class BuildTests : GameTest
         Assert.True(Find("Level4").activeSelf);
         Assert.True(Find("Instruction4").activeSelf);
         Play("wait 2", "show Timer");
-        Assert.Contains("text Timer: 05:00", Screen);
+        Assert.Contains("Timer: 05:00", Screen);
         Play("click Start", "wait 61");
-        Assert.Contains("text Timer: 03:59", Screen);
+        Assert.Contains("Timer: 03:59", Screen);
         Assert.False(Find("Instruction4").activeSelf);
     }
 }

@@ -194,7 +194,7 @@ public static class Scenes
         pause.soundoff = Img("SoundOff", pause.settin.transform);
         Btn("Sound", pause.settin.transform, pause.soud);
         Btn("SettingBack", pause.settin.transform, pause.settingback);
-        Btn("Pause", mobile, pause.pause);
+        Btn("Pause", timePanel.transform, pause.pause);
 
         // level layout
         manage m = Add<manage>("Manage");
@@ -427,7 +427,7 @@ public static class Scenes
         NosOff nosWall = Add<NosOff>(Zone("NosWall", solid: true));
         nosWall.sld = boostBar; nosWall.nos = nos;
         raining weather = Add<raining>("Weather");
-        weather.rain1 = Add<ParticleSystem>("Rain", weather.gameObject);
+        weather.rain1 = Add<ParticleSystem>("RainDrops", weather.gameObject);
         weather.bounce1 = Add<ParticleSystem>("Splash", weather.gameObject);
         Btn("Rain", mobile, weather.rain);
         Add<MeshRenderer>("Blinker").gameObject.AddComponent<onoff_script>();

@@ -224,7 +224,7 @@ namespace UnityEngine
 
         T Answer<T>(string member, object[] args)
         {
-            Engine.Screen("android: " + className + "." + member + "(" + string.Join(", ", args) + ")");
+            Engine.Screen("android: " + className + "." + member + (args == null ? "" : "(" + string.Join(", ", args) + ")"));
             if (typeof(T) == typeof(AndroidJavaObject)) return (T)(object)new AndroidJavaObject(className + "." + member, true);
             if (typeof(T) == typeof(string)) return (T)(object)member;
             return default;
@@ -233,7 +233,7 @@ namespace UnityEngine
         public void Call(string methodName, params object[] args) => Answer<object>(methodName, args);
         public T Call<T>(string methodName, params object[] args) => Answer<T>(methodName, args);
         public T CallStatic<T>(string methodName, params object[] args) => Answer<T>(methodName, args);
-        public T GetStatic<T>(string fieldName) => Answer<T>(fieldName, new object[0]);
+        public T GetStatic<T>(string fieldName) => Answer<T>(fieldName, null);
     }
 
     public class AndroidJavaClass : AndroidJavaObject

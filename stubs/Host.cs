@@ -140,7 +140,7 @@ namespace EngineHost
         public static string Show(GameObject o)
         {
             var s = new StringBuilder();
-            s.AppendLine(o.name + " tag " + o.tag + (o.activeSelf ? " active" : " inactive") + (o.activeInHierarchy ? "" : " (hidden by a parent)"));
+            s.AppendLine(o.name + " tag " + o.tag + (o.activeSelf ? " active" : " inactive") + (o.activeSelf && !o.activeInHierarchy ? " (hidden by a parent)" : ""));
             s.AppendLine("  position " + o.transform.position + " angles " + o.transform.eulerAngles + " scale " + o.transform.localScale);
             foreach (Component c in o.GetComponents<Component>())
             {

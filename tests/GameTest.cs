@@ -49,6 +49,22 @@ public abstract class GameTest : IDisposable
 
     protected string Output => screen.ToString();
 
+    /// <summary>Level n as the menu's race opens it, its instructions closed and the camera animation done.</summary>
+    protected static void StartLevel(int n)
+    {
+        Saved("LevelNumber", n);
+        Open(2);
+        Play("click Start", "send Manage camstnl");
+    }
+
+    /// <summary>Takes blocks first..last out of the task zone.</summary>
+    protected static void TakeOut(int first, int last)
+    {
+        for (int i = first; i <= last; i++) Play("part Block" + i + " TaskZone");
+    }
+
+    protected static string Text(string name) => Get<UnityEngine.UI.Text>(name).text;
+
     protected static GameObject Find(string name) => Host.Find(name);
 
     protected static T Get<T>(string name) => Host.Find(name).GetComponent<T>();

@@ -1,0 +1,127 @@
+using UnityEngine;
+using UnityEngine.UI;
+using Xunit;
+
+public class LevelTests : GameTest
+{
+    [Fact]
+    public void LevelStartLaysOutItsSceneryVehiclesAndCameraAndWaitsForTheInstructions()
+    {
+        Saved("LevelNumber", 15);
+        Open(2);
+        Assert.True(Find("Environment2").activeSelf);
+        Assert.False(Find("Environment1").activeSelf);
+        Assert.True(Find("Level15").activeSelf);
+        Assert.True(Find("Instruction3").activeSelf);
+        Assert.True(Find("Cutter").activeInHierarchy);
+        Assert.Equal(new Vector3(110.554f, 5, 33.65f), Find("Worker").transform.position);
+        Assert.True(Find("CameraPath2").activeSelf);
+        Play("wait 3");
+        Assert.Equal("05:00", Text("Timer"));
+        Play("click Start", "wait 1.5");
+        Assert.Equal("04:58", Text("Timer"));
+        Assert.True(Find("CameraPath2").GetComponent<Animator>().enabled);
+        Assert.False(Find("Instruction3").activeSelf);
+        Play("send Manage camstnl");
+        Assert.DoesNotContain("canvas RCCCanvas", Screen);
+        Play("send Manage stop");
+        Assert.Equal(0.0001f, Time.timeScale);
+    }
+
+    [Fact]
+    public void DrivingLevelsGetTheDrivingCanvasFromTheCameraAnimation()
+    {
+        Saved("LevelNumber", 13);
+        Open(2);
+        Assert.Equal(new Vector3(-382.47f, -2.14f, -429.44f), Find("Tractor").transform.localPosition);
+        Assert.True(Find("Harvester").activeSelf);
+        Play("click Start", "send Manage camstnl");
+        Assert.Contains("canvas RCCCanvas", Screen);
+    }
+
+    [Fact]
+    public void BlocksTakenOutOfTheZoneWinLevelOne()
+    {
+        StartLevel(1);
+        TakeOut(1, 5);
+        Play("wait 0.1");
+        Assert.Equal("50", Text("Progress"));
+        TakeOut(6, 10);
+        Play("wait 1.1");
+        Assert.True(Find("SuccessPanel").activeSelf);
+        Assert.Equal(2, Pref("LevelNumber"));
+        Assert.Equal(3, Pref("L1Star"));
+        Play("wait 4");
+        Assert.Contains("image Complete", Screen);
+        Assert.DoesNotContain("image Failed", Screen);
+    }
+
+    [Fact]
+    public void PassingThePlantMarkersPlantsAndWinsLevelTwo()
+    {
+        StartLevel(2);
+        Play("touch Tractor Marker1");
+        Assert.True(Get<Animator>("Seeder").GetBool("plantput"));
+        Play("wait 1.1");
+        Assert.True(Find("Marker1Plant").activeSelf);
+        Assert.True(Get<AudioSource>("PlantSound").isPlaying);
+        Assert.Equal("8", Text("Progress"));
+        for (int i = 2; i <= 12; i++) Play("touch Tractor Marker" + i);
+        Play("wait 1.1");
+        Assert.True(Find("SuccessPanel").activeSelf);
+        Assert.Equal(3, Pref("L2Star"));
+    }
+
+    [Fact]
+    public void CuttingTheLeavesWinsLevelThree()
+    {
+        StartLevel(3);
+        float before = Find("Worker").transform.eulerAngles.y;
+        Play("click Pull", "click Cut", "touch Cutter Leaf1");
+        Assert.NotEqual(before, Find("Worker").transform.eulerAngles.y);
+        Assert.False(Find("Leaf1Leaves").activeSelf);
+        Assert.True(Find("Leaf1Particles").activeSelf);
+        Play("wait 2.1");
+        Assert.True(Get<AudioSource>("CutterSound").isPlaying);
+        Play("wait 2");
+        Assert.False(Find("Leaf1Mark").activeSelf);
+        Assert.True(Get<Animator>("Cutter").GetBool("pl"));
+        Assert.Equal("20", Text("Progress"));
+        for (int i = 2; i <= 5; i++) Play("touch Cutter Leaf" + i, "wait 4.1");
+        Play("wait 1");
+        Assert.True(Find("SuccessPanel").activeSelf);
+        Assert.Equal(3, Pref("L3Star"));
+    }
+
+    [Fact]
+    public void PullingThePlantsWinsLevelSix()
+    {
+        StartLevel(6);
+        Play("touch Worker Weed1", "wait 1.1");
+        Assert.False(Find("Weed1").activeSelf);
+        GameObject pulled = Find("Pulled2");
+        Assert.True(pulled.activeSelf);
+        Play("wait 1.9");
+        Assert.Null(pulled.transform.parent);
+        Assert.Equal(RigidbodyConstraints.None, pulled.GetComponent<Rigidbody>().constraints);
+        Play("wait 1");
+        Assert.Equal("20", Text("Progress"));
+        for (int i = 2; i <= 5; i++) Play("touch Worker Weed" + i, "wait 4");
+        Play("wait 1");
+        Assert.True(Find("SuccessPanel").activeSelf);
+        Assert.Equal(3, Pref("L6Star"));
+    }
+
+    [Fact]
+    public void EachMarkerAndEachLeafCountsOnce()
+    {
+        StartLevel(8);
+        Play("touch Worker Marker1", "part Worker Marker1", "touch Worker Marker1", "wait 0.1");
+        Assert.Equal(17, planon.a);
+
+        StartLevel(9);
+        Play("touch Cutter Leaf1", "part Cutter Leaf1", "touch Cutter Leaf1", "wait 4.1");
+        Assert.Equal(7, leafcut.a);
+        Assert.Equal("12", Text("Progress"));
+    }
+}

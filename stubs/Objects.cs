@@ -39,6 +39,7 @@ namespace UnityEngine
         {
             GameObject source = original as GameObject ?? (original as Component).gameObject;
             GameObject copy = Engine.Clone(source, null);
+            copy.name = source.name + "(Clone)";
             copy.transform.position = position;
             copy.transform.rotation = rotation;
             Engine.Activated(copy);

@@ -74,13 +74,15 @@ public class OutcomeTests : GameTest
     [Fact]
     public void ParkingTheTrolleyWinsAndCapsTheLevelAtTwenty()
     {
-        StartLevel(20);
-        Find("Trolley").SetActive(true);
+        StartLevel(16);
         Play("touch Trolley Parking");
         Assert.Contains("image Complete", Screen);
         Assert.Contains("button Next", Screen);
         Assert.Equal(0.0001f, Time.timeScale);
-        Assert.Equal(20, Pref("LevelNumber"));
+        Assert.Equal(17, Pref("LevelNumber"));
+        StartLevel(22);
+        Play("touch Trolley Parking");
+        Assert.Equal(22, Pref("LevelNumber"));
     }
 
     [Fact]

@@ -367,7 +367,7 @@ public static class Scenes
         Add<BoxCollider>(loadTrigger).isTrigger = true;
         Add<Animator>(loadTrigger);
         Add<loa_scr>(loadTrigger).levelnew = sections;
-        Add<lvlrestri>(Zone("RestrictTrigger")).levelnew = sections;
+        Add<lvlrestri>(Zone("RestrictTrigger")).levelnew = Many("Stretch", 20, n => Obj(n, active: false));
         loader_script swap = Add<loader_script>(Zone("Trailer", solid: true));
         swap.levels = levels;
         GameObject[] cars = Many("Car", 5, n => { GameObject car = Obj(n, tag: "Player", active: false); Add<Rigidbody>(car); Add<RCC_CarControllerV3>(car); return car; });

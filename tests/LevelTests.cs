@@ -16,6 +16,8 @@ public class LevelTests : GameTest
         Assert.True(Find("Cutter").activeInHierarchy);
         Assert.Equal(new Vector3(110.554f, 5, 33.65f), Find("Worker").transform.position);
         Assert.True(Find("CameraPath2").activeSelf);
+        Assert.True(Find("PickMarker").activeSelf);
+        Assert.False(Find("DropMarker").activeSelf);
         Play("wait 3");
         Assert.Equal("05:00", Text("Timer"));
         Play("click Start", "wait 1.5");
@@ -31,12 +33,47 @@ public class LevelTests : GameTest
     [Fact]
     public void DrivingLevelsGetTheDrivingCanvasFromTheCameraAnimation()
     {
-        Saved("LevelNumber", 13);
+        Saved("LevelNumber", 14);
         Open(2);
-        Assert.Equal(new Vector3(-382.47f, -2.14f, -429.44f), Find("Tractor").transform.localPosition);
-        Assert.True(Find("Harvester").activeSelf);
+        Assert.Equal(new Vector3(-386.47f, -2.14f, -429.44f), Find("Tractor").transform.localPosition);
+        Assert.True(Find("Seeder").activeSelf);
         Play("click Start", "send Manage camstnl");
         Assert.Contains("canvas RCCCanvas", Screen);
+        Assert.False(Find("PickMarker").activeSelf);
+        Assert.True(Find("DropMarker").activeSelf);
+    }
+
+    [Fact]
+    public void HintsStayUntilGotItAndComeBackOnLevelThree()
+    {
+        StartLevel(1);
+        Play("wait 0.1", "click GotIt", "wait 0.1");
+        Assert.False(Find("Hint2").activeSelf);
+        StartLevel(2);
+        Play("wait 0.1");
+        Assert.False(Find("Hint2").activeSelf);
+        StartLevel(3);
+        Play("wait 0.1");
+        Assert.True(Find("Hint2").activeSelf);
+    }
+
+    [Fact]
+    public void TheFirstFrameOfLevelTwentyFourHidesTheControls()
+    {
+        StartLevel(24);
+        Play("wait 0.1");
+        Assert.DoesNotContain("canvas MobileCanvas", Screen);
+        Assert.DoesNotContain("canvas RCCCanvas", Screen);
+    }
+
+    [Fact]
+    public void EliminationLevelsMakeTheBarrierSolidOnItsSignal()
+    {
+        StartLevel(4);
+        Play("wait 0.1", "send Barrier colll");
+        BoxCollider second = Find("Barrier").GetComponents<BoxCollider>()[1];
+        Assert.True(second.enabled);
+        Assert.False(second.isTrigger);
     }
 
     [Fact]

@@ -84,15 +84,16 @@ public class MachineTests : GameTest
     public void WorldTriggersOpenRoadsDoorsAndEffects()
     {
         StartLevel(1);
-        foreach (string zone in new[] { "RoadTrigger", "RoadTrigger1", "RoadTrigger2", "CoalTrigger", "WheatTrigger", "HallTrigger",
+        foreach (string zone in new[] { "RoadTrigger", "RoadTrigger1", "RoadTrigger2", "CoalTrigger", "CoalTrigger1", "CoalTrigger2", "WheatTrigger", "HallTrigger",
             "RockFallTrigger", "LoadTrigger", "RestrictTrigger", "AutoDoor", "ColorPad", "WaterZone", "SprayZone" })
             Play("touch Tractor " + zone);
         Play("click DoorButton", "part Tractor LoadTrigger", "part Tractor WaterZone", "wait 1.1");
-        foreach (string shown in new[] { "RoadPiece1", "RoadPiece2", "RoadMaterial", "RoadFall", "CoalFall", "FallingRock", "Section1", "SprayEffect" })
+        foreach (string shown in new[] { "RoadPiece1", "RoadPiece2", "RoadMaterial", "RoadFall", "CoalFall", "FallingRock", "Section1", "Stretch1", "SprayEffect" })
             Assert.True(Find(shown).activeSelf, shown);
         foreach (string hidden in new[] { "Gate", "RockFallTrigger", "DoorButton", "WaterEffect", "Section2" })
             Assert.False(Find(hidden).activeSelf, hidden);
-        Assert.Equal("Black", Get<Renderer>("CoalBody").materials[0].name);
+        foreach (string coal in new[] { "CoalBody", "CoalBody1", "CoalBody2" })
+            Assert.Equal("Black", Get<Renderer>(coal).materials[0].name);
         Assert.Equal(-4f, Find("Wheat").transform.position.y);
         Assert.Equal(-5f, Find("Wheat2").transform.position.y);
         Assert.True(Get<Animator>("AutoDoor").enabled);
@@ -150,6 +151,9 @@ public class MachineTests : GameTest
         Assert.Equal(-1.5f, Get<Animator>("Tractor").GetFloat("Blend"));
         Assert.Equal(Find("Wheel").transform.eulerAngles.y, Find("WheelCover").transform.eulerAngles.y, 3);
         Assert.Equal(Find("TrailSource").transform.position, Find("Trail").transform.position);
+        bool shown = Get<Renderer>("Blinker").enabled;
+        Play("wait 0.5");
+        Assert.NotEqual(shown, Get<Renderer>("Blinker").enabled);
     }
 
     [Fact]
@@ -162,9 +166,11 @@ public class MachineTests : GameTest
         GameObject missile = Find("Missile(Clone)");
         Assert.Equal(-10.7f, missile.transform.position.x);
         Assert.True(missile.transform.position.z > 480.4f);
-        Assert.True(Find("Missile2(Clone)"));
+        GameObject missile2 = Find("Missile2(Clone)");
+        Assert.True(missile2.transform.position.z > 48.4f);
         Play("wait 5");
         Assert.False(missile);
+        Assert.False(missile2);
         Assert.True(Find("Missile(Clone)"));
         Play("send Path OnDrawGizmos");
         Assert.Contains("gizmo line (0.00, 0.00, 10.00) -> (0.00, 0.00, 20.00)", Output);

@@ -88,9 +88,12 @@ public class MenuTests : GameTest
         Assert.Contains("text CarName: Mercedes", Screen);
         Play("click InfoBack");
         Assert.DoesNotContain("button Race", Screen);
+        Image loading = Get<Image>("LoadingFill");
         Play("click Level4", "click Race");
         Assert.Contains("canvas LoadingCanvas", Screen);
+        Assert.Equal(0f, loading.fillAmount);
         Play("wait 0.1");
+        Assert.True(loading.fillAmount > 0);
         Assert.Equal(2, Application.loadedLevel);
         Assert.True(Find("Level4").activeSelf);
     }

@@ -235,7 +235,9 @@ public static class Scenes
         push.inputs = dashboard; push.hall = harvester; push.seed = seeder;
         push.a = Add<AudioSource>("HarvesterSound", tractor); push.b = Add<AudioSource>("SeederSound", tractor);
         management boost = Add<management>(tractor);
-        Add<tiremovs>("WheelCover", tractor).tire = Obj("Wheel", tractor);
+        tiremovs cover = Add<tiremovs>("WheelCover", tractor);
+        cover.tire = Obj("Wheel", tractor);
+        cover.tire.transform.localEulerAngles = new Vector3(0, 0, 90);
         Add<trailren>("TrailSource", tractor).trailRendererObject = Obj("Trail", active: false);
 
         plantanicon planter = Add<plantanicon>(seeder);

@@ -149,7 +149,7 @@ public class MachineTests : GameTest
         Assert.False(Find("BoostShow").activeSelf);
         Assert.False(Get<ParticleSystem>("Nos").enableEmission);
         Assert.Equal(-1.5f, Get<Animator>("Tractor").GetFloat("Blend"));
-        Assert.Equal(Find("Wheel").transform.eulerAngles.y, Find("WheelCover").transform.eulerAngles.y, 3);
+        Assert.Equal(90f, Find("WheelCover").transform.eulerAngles.z, 3);
         Assert.Equal(Find("TrailSource").transform.position, Find("Trail").transform.position);
         bool shown = Get<Renderer>("Blinker").enabled;
         Play("wait 0.5");

@@ -387,7 +387,7 @@ public static class Scenes
         Add<Animator>(autoDoor);
         Add<dooranimation>(autoDoor);
         GameObject pad = Zone("ColorPad");
-        Add<MeshRenderer>(pad).material = new Material { name = "Grass" };
+        Add<MeshRenderer>(pad).materials = new[] { new Material { name = "Grass" } };
         spritecolor paint = Add<spritecolor>(pad);
         paint.@var = new Color(0.2f, 0.6f, 0.2f, 1);
         Zone("WaterZone", tag: "water");

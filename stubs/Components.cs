@@ -88,10 +88,8 @@ namespace UnityEngine
 
     public class Collision
     {
-        public Collision(GameObject other, Collider collider) { gameObject = other; this.collider = collider; }
+        public Collision(GameObject other) { gameObject = other; }
         public GameObject gameObject { get; }
-        public Collider collider { get; }
-        public Transform transform => gameObject.transform;
     }
 
     public class Material : Object
@@ -118,7 +116,6 @@ namespace UnityEngine
                 if (shared.Length == 0) shared = new[] { new Material { name = name } };
                 return shared[0];
             }
-            set { if (shared.Length == 0) shared = new[] { value }; else shared[0] = value; }
         }
     }
 

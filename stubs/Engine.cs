@@ -17,7 +17,7 @@ namespace UnityEngine
         internal static readonly List<GameObject> objects = new List<GameObject>();
         internal static readonly List<Invocation> invokes = new List<Invocation>();
         static readonly List<Routine> routines = new List<Routine>();
-        static readonly Dictionary<Object, float> doomed = new Dictionary<Object, float>();
+        static readonly Dictionary<Object, float> doomed = new Dictionary<Object, float>(ReferenceEqualityComparer.Instance);
         internal static readonly List<Contact> contacts = new List<Contact>();
         internal static readonly List<(GameObject, GameObject)> startContacts = new List<(GameObject, GameObject)>();
         static readonly Dictionary<(Type, string), MethodInfo> methods = new Dictionary<(Type, string), MethodInfo>();
@@ -62,8 +62,8 @@ namespace UnityEngine
                         yield return b;
         }
 
-        /// <summary>Awake for every behaviour below an object that has just become active.</summary>
-        internal static void Activated(GameObject o)
+        /// <summary>Awake for every behaviour of an object that has just become active, and below it.</summary>
+        internal static void Activated(GameObject o, bool children = true)
         {
             if (building || !o.activeInHierarchy) return;
             foreach (Component c in o.components.ToArray())
@@ -72,7 +72,8 @@ namespace UnityEngine
                     b.awoken = true;
                     Send(b, "Awake", null);
                 }
-            foreach (Transform child in o.transform.children.ToArray()) Activated(child.gameObject);
+            if (children)
+                foreach (Transform child in o.transform.children.ToArray()) Activated(child.gameObject);
         }
 
         internal static void Deactivated() => contacts.RemoveAll(c => !Valid(c));
@@ -188,8 +189,8 @@ namespace UnityEngine
                 Both(c, "OnTriggerEnter");
                 return true;
             }
-            foreach (MonoBehaviour m in a.GetComponents<MonoBehaviour>()) Send(m, "OnCollisionEnter", new Collision(b, cb));
-            foreach (MonoBehaviour m in b.GetComponents<MonoBehaviour>()) Send(m, "OnCollisionEnter", new Collision(a, ca));
+            foreach (MonoBehaviour m in a.GetComponents<MonoBehaviour>()) Send(m, "OnCollisionEnter", new Collision(b));
+            foreach (MonoBehaviour m in b.GetComponents<MonoBehaviour>()) Send(m, "OnCollisionEnter", new Collision(a));
             return true;
         }
 
@@ -215,7 +216,7 @@ namespace UnityEngine
             building = true;
             try { scenes[index].build(); }
             finally { building = false; }
-            foreach (GameObject o in objects.ToArray()) Activated(o);
+            foreach (GameObject o in objects.ToArray()) Activated(o, false);
         }
 
         internal static void Frame()

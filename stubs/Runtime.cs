@@ -11,7 +11,6 @@ namespace UnityEngine
     {
         public static float deltaTime { get; internal set; }
         public static float timeScale { get; set; } = 1f;
-        public static float time => Engine.time;
     }
 
     /// <summary>Saved in "prefs.txt" under Application.persistentDataPath, so they last from run to run.</summary>

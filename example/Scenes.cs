@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using EngineHost;
 using UnityEngine;
 using UnityEngine.Events;
@@ -213,6 +214,7 @@ public static class Scenes
         RCC_DashboardInputs dashboard = Add<RCC_DashboardInputs>("Dashboard");
         GameObject harvester = Obj("Harvester", active: false), seeder = Obj("Seeder", active: false);
         GameObject water = Obj("WaterEffect", active: false), spray = Obj("SprayEffect", active: false), dust = Obj("Dust", active: false);
+        var drivers = new List<GamePoint>();
         GamePoint Drivable(GameObject v)
         {
             Add<BoxCollider>(v);
@@ -224,11 +226,12 @@ public static class Scenes
             g.star1 = stars[0]; g.star2 = stars[1]; g.star3 = stars[2];
             g.badMoveTxt = g.badmv = badMove; g.succespanel = successPanel;
             g.water = water; g.spray = spray; g.particle1 = dust; g.hallmachine = harvester;
+            drivers.Add(g);
             return g;
         }
         GameObject tractor = Obj("Tractor", tag: "Player", active: false), worker = Obj("Worker", tag: "Player", active: false);
-        GamePoint tractorPoint = Drivable(tractor), workerPoint = Drivable(worker);
-        foreach (GamePoint g in new[] { tractorPoint, workerPoint }) { g.hall = tractor; g.thir = worker; }
+        GamePoint tractorPoint = Drivable(tractor);
+        Drivable(worker);
 
         pushingani push = Add<pushingani>(tractor);
         Add<Animator>(tractor);
@@ -372,7 +375,8 @@ public static class Scenes
         Add<lvlrestri>(Zone("RestrictTrigger")).levelnew = Many("Stretch", 20, n => Obj(n, active: false));
         loader_script swap = Add<loader_script>(Zone("Trailer", solid: true));
         swap.levels = levels;
-        GameObject[] cars = Many("Car", 5, n => { GameObject car = Obj(n, tag: "Player", active: false); Add<Rigidbody>(car); Add<RCC_CarControllerV3>(car); return car; });
+        GameObject[] cars = Many("Car", 5, n => Drivable(Obj(n, tag: "Player", active: false)).gameObject);
+        foreach (GamePoint g in drivers) { g.hall = tractor; g.thir = worker; }
         swap.prado1 = cars[0]; swap.prado2 = cars[1]; swap.prado3 = cars[2]; swap.prado4 = cars[3]; swap.prado5 = cars[4];
         GameObject[] parked = Many("ParkedCar", 6, n => Obj(n));
         swap.dummy_prado = parked[0]; swap.dummy_prado1 = parked[1]; swap.dummy_prado2 = parked[2];

@@ -54,11 +54,12 @@ namespace UnityEngine
 
         internal static void Log(Exception e) => Debug.Log(e.GetType().Name + ": " + e.Message + "\n" + e.StackTrace);
 
-        static IEnumerable<MonoBehaviour> Live(bool needEnabled)
+        /// <summary>The enabled behaviours of active objects.</summary>
+        static IEnumerable<MonoBehaviour> Live()
         {
             foreach (GameObject o in objects.ToArray())
                 foreach (Component c in o.components.ToArray())
-                    if (c is MonoBehaviour b && !b.destroyed && o.activeInHierarchy && (!needEnabled || b.enabled))
+                    if (c is MonoBehaviour b && !b.destroyed && o.activeInHierarchy && b.enabled)
                         yield return b;
         }
 
@@ -224,7 +225,7 @@ namespace UnityEngine
             Time.deltaTime = Time.timeScale / 60f;
             time += Time.deltaTime;
             frame++;
-            foreach (MonoBehaviour b in Live(true))
+            foreach (MonoBehaviour b in Live())
                 if (!b.started) { b.started = true; Send(b, "Start", null); }
             foreach (Rigidbody rb in Components<Rigidbody>())
             {
@@ -239,7 +240,7 @@ namespace UnityEngine
             startContacts.Clear();
             contacts.RemoveAll(c => !Valid(c));
             foreach (Contact c in contacts.ToArray()) if (contacts.Contains(c)) Both(c, "OnTriggerStay");
-            foreach (MonoBehaviour b in Live(true)) if (b.started) Send(b, "Update", null);
+            foreach (MonoBehaviour b in Live()) if (b.started) Send(b, "Update", null);
             foreach (Invocation i in invokes.ToArray())
             {
                 if (i.at > time || !invokes.Contains(i)) continue;
@@ -247,7 +248,7 @@ namespace UnityEngine
                 if (!i.target.destroyed) Send(i.target, i.method, null);
             }
             RunRoutines(false);
-            foreach (MonoBehaviour b in Live(true)) if (b.started) Send(b, "LateUpdate", null);
+            foreach (MonoBehaviour b in Live()) if (b.started) Send(b, "LateUpdate", null);
             RunRoutines(true);
             foreach (KeyValuePair<Object, float> d in new List<KeyValuePair<Object, float>>(doomed))
                 if (d.Value <= time) { doomed.Remove(d.Key); if (d.Key) DestroyNow(d.Key); }

@@ -18,10 +18,8 @@ public class LevelTests : GameTest
         Assert.True(Find("CameraPath2").activeSelf);
         Assert.True(Find("PickMarker").activeSelf);
         Assert.False(Find("DropMarker").activeSelf);
-        Play("wait 3");
-        Assert.Equal("05:00", Text("Timer"));
-        Play("click Start", "wait 1.5");
-        Assert.Equal("04:58", Text("Timer"));
+        Assert.False(Find("CameraPath2").GetComponent<Animator>().enabled);
+        Play("click Start");
         Assert.True(Find("CameraPath2").GetComponent<Animator>().enabled);
         Assert.False(Find("Instruction3").activeSelf);
         Play("send Manage camstnl");

@@ -88,12 +88,12 @@ public static class Scenes
         PlayScreen ps = Add<PlayScreen>(menu);
         ps.StartCanvas = start; ps.TruckCanvas = truck; ps.LevelCanvas = levels; ps.QuitCanvas = quit; ps.LoadingCanvas = loading;
         ps.button = click; ps.startcanvas = startPanel; ps.lvlcanvas = levelPanel;
-        Btn("Play", startPanel.transform, ps.play);
-        Btn("Quit", startPanel.transform, ps.quite);
-        Btn("Settings", startPanel.transform, ps.seting);
-        Btn("Rate", startPanel.transform, ps.Rate);
-        Btn("MoreGames", startPanel.transform, ps.MoreGames);
-        ps.SettingPanel = Obj("SettingPanel", startPanel, active: false);
+        Button play = Btn("Play", start, ps.play);
+        Btn("Quit", start, ps.quite);
+        Btn("Settings", start, ps.seting);
+        Btn("Rate", start, ps.Rate);
+        Btn("MoreGames", start, ps.MoreGames);
+        ps.SettingPanel = Obj("SettingPanel", start.gameObject, active: false);
         ps.soundon = Img("SoundOn", ps.SettingPanel.transform);
         ps.soundoff = Img("SoundOff", ps.SettingPanel.transform);
         Btn("Sound", ps.SettingPanel.transform, ps.soud);
@@ -103,6 +103,7 @@ public static class Scenes
 
         Bus_Selection bus = Add<Bus_Selection>(menu);
         bus.button = click; bus.LevelCanvas = levels; bus.playscreen = start; bus.startcanvas = startPanel; bus.lvlcanvas = levelPanel;
+        play.onClick.AddListener(bus.imagfil);
         bus.Selectbutton = Btn("Select", truck, bus.BusSelect).gameObject;
         Btn("TruckBack", truck, ps.TruckbackBtn);
         imagfilling fill = Add<imagfilling>("TruckFill", truck.gameObject);
@@ -127,6 +128,7 @@ public static class Scenes
         Btn("Race", ls.instr.transform, ls.race);
         Btn("InfoBack", ls.instr.transform, ls.back);
         Btn("LevelBack", levelPanel.transform, bus.back);
+        Btn("VehicleBack", levelPanel.transform, ps.levelbackBtn);
 
         GameObject list = Obj("LevelScroll", levelPanel);
         Add<Scrollbar>(list);

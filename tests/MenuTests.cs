@@ -23,9 +23,14 @@ public class MenuTests : GameTest
         Open(1);
         Play("click Play");
         Assert.DoesNotContain("button Play", Screen);
-        Play("click Select");
+        Play("click TruckBack");
+        Assert.Contains("button Play", Screen);
+        Play("click Play", "click Select");
         Assert.Contains("button Level1", Screen);
-        Play("wait 1");
+        Play("click VehicleBack");
+        Assert.DoesNotContain("button Level1", Screen);
+        Assert.DoesNotContain("button Play", Screen);
+        Play("click Select", "wait 1");
         Assert.Equal(1f, Get<Image>("LevelFill").fillAmount);
         Play("click LevelBack");
         Assert.DoesNotContain("button Level1", Screen);
@@ -63,7 +68,7 @@ public class MenuTests : GameTest
     }
 
     [Fact]
-    public void VehiclePanelFillsItsTwoImagesOneAfterTheOther()
+    public void VehiclePanelFillsItsTwoImagesOneAfterTheOtherFromEmptyOnPlay()
     {
         Open(1);
         Play("wait 0.3");
@@ -72,6 +77,9 @@ public class MenuTests : GameTest
         Play("wait 1");
         Assert.Equal(1f, Get<Image>("Fill2").fillAmount);
         Assert.True(imagfilling.ff);
+        Play("click Play");
+        Assert.Equal(0f, Get<Image>("Fill1").fillAmount);
+        Assert.Equal(0f, Get<Image>("Fill2").fillAmount);
     }
 
     [Fact]

@@ -162,7 +162,7 @@ public static class Scenes
         GameObject[] camPaths = Many("CameraPath", 10, n => { GameObject o = Obj(n, active: false); Add<Animator>(o).enabled = false; return o; });
 
         // screens
-        Canvas hud = Screen("HudCanvas", true), mobile = Screen("MobileCanvas", true), rccCanvas = Screen("RCCCanvas", false);
+        Canvas hud = Screen("HudCanvas", true), mobile = Screen("MobileCanvas", true), rccCanvas = Screen("RCCCanvas", true);
         Canvas instructionsCanvas = Screen("InstructionCanvas", true), pauseCanvas = Screen("PauseCanvas", false), end = Screen("EndCanvas", false);
         Canvas craneCanvas = Screen("CraneCanvas", true);
         GameObject timePanel = Obj("TimePanel", hud.gameObject, active: false);

@@ -29,19 +29,21 @@ public class MachineTests : GameTest
     [Fact]
     public void CraneArmsFollowTheirSlidersAndTheCraneTurnsWithItsMotor()
     {
-        StartLevel(1);
+        StartLevel(3);
         Play("slide ArmSlider1 0.55", "slide ArmSlider2 0.33", "slide ArmSlider3 1", "click TurnRight", "wait 1");
         Assert.Equal(339f, Find("ArmJoint1").transform.localEulerAngles.x, 2);
         Assert.Equal(Quaternion.Euler(-174, -1260, -1260).eulerAngles, Find("ArmJoint2").transform.localEulerAngles);
         Assert.Equal(Quaternion.Euler(-155, 0, 0).eulerAngles, Find("ArmJoint3").transform.localEulerAngles);
         Assert.Equal(10f, Find("CraneTop").transform.eulerAngles.y, 1);
         Assert.True(Get<AudioSource>("CraneMotor").isPlaying);
+        Assert.DoesNotContain("canvas RCCCanvas", Screen);
         Play("send CraneLoader load", "wait 1");
         Assert.Equal(10f, Find("CraneTop").transform.eulerAngles.y, 1);
         Assert.False(Get<AudioSource>("CraneMotor").isPlaying);
         Assert.True(Find("Machine").activeSelf);
         Assert.DoesNotContain("canvas CraneCanvas", Screen);
-        Assert.True(Find("RCCCanvas").activeSelf);
+        Assert.Contains("canvas RCCCanvas", Screen);
+        Assert.Contains("button Boost", Screen);
     }
 
     [Fact]

@@ -240,142 +240,141 @@ public class GamePoint : MonoBehaviour
         Invoke("suce", 1f);
         print("sfsdfsdfsdfsdfsdfsdfsdfsdfsdfsdfsdfsd");
 
-        // A timer above 60 gives 3 stars, between 15 and 30 (exclusive) gives 2, and exactly 0
-        // gives 1. Other values keep the StarNumber set earlier, which starts at 0; for example,
-        // 45 s left on a first win gives 0.
-        if (manage.manageobject.timer > 60)
+        // The stars saved are those the HUD shows: 30 s or more left gives 3, 15 s or more gives 2,
+        // and less gives 1.
+        if (manage.manageobject.timer >= 30)
         {
             StarNumber = 3;
         }
 
-        if (manage.manageobject.timer > 15 && manage.manageobject.timer < 30)
+        if (manage.manageobject.timer >= 15 && manage.manageobject.timer < 30)
         {
             StarNumber = 2;
         }
-        if (manage.manageobject.timer == 0)
+        if (manage.manageobject.timer < 15)
         {
             StarNumber = 1;
         }
 
-        // Stars are stored under "L<n>Star" for levels 1–26. This must happen before LevelNumber
-        // is advanced below.
-        if (PlayerPrefs.GetInt("LevelNumber") == 1)
-        {
-            PlayerPrefs.SetInt("L1Star", StarNumber);
-        }
-        if (PlayerPrefs.GetInt("LevelNumber") == 2)
-        {
-            PlayerPrefs.SetInt("L2Star", StarNumber);
-            print("L2Star   " + PlayerPrefs.GetInt("L2Star"));
-        }
-        if (PlayerPrefs.GetInt("LevelNumber") == 3)
-        {
-
-            PlayerPrefs.SetInt("L3Star", StarNumber);
-        }
-        if (PlayerPrefs.GetInt("LevelNumber") == 4)
-        {
-
-            PlayerPrefs.SetInt("L4Star", StarNumber);
-        }
-        if (PlayerPrefs.GetInt("LevelNumber") == 5)
-        {
-
-            PlayerPrefs.SetInt("L5Star", StarNumber);
-        }
-        if (PlayerPrefs.GetInt("LevelNumber") == 6)
-        {
-            PlayerPrefs.SetInt("L6Star", StarNumber);
-
-        }
-        if (PlayerPrefs.GetInt("LevelNumber") == 7)
-        {
-
-            PlayerPrefs.SetInt("L7Star", StarNumber);
-        }
-        if (PlayerPrefs.GetInt("LevelNumber") == 8)
-        {
-            PlayerPrefs.SetInt("L8Star", StarNumber);
-
-        }
-        if (PlayerPrefs.GetInt("LevelNumber") == 9)
-        {
-
-            PlayerPrefs.SetInt("L9Star", StarNumber);
-        }
-        if (PlayerPrefs.GetInt("LevelNumber") == 10)
-        {
-            PlayerPrefs.SetInt("L10Star", StarNumber);
-        }
-        if (PlayerPrefs.GetInt("LevelNumber") == 11)
-        {
-            PlayerPrefs.SetInt("L11Star", StarNumber);
-        }
-        if (PlayerPrefs.GetInt("LevelNumber") == 12)
-        {
-
-            PlayerPrefs.SetInt("L12Star", StarNumber);
-        }
-        if (PlayerPrefs.GetInt("LevelNumber") == 13)
-        {
-            PlayerPrefs.SetInt("L13Star", StarNumber);
-
-        }
-        if (PlayerPrefs.GetInt("LevelNumber") == 14)
-        {
-            PlayerPrefs.SetInt("L14Star", StarNumber);
-        }
-        if (PlayerPrefs.GetInt("LevelNumber") == 15)
-        {
-            PlayerPrefs.SetInt("L15Star", StarNumber);
-        }
-        if (PlayerPrefs.GetInt("LevelNumber") == 16)
-        {
-            PlayerPrefs.SetInt("L16Star", StarNumber);
-        }
-        if (PlayerPrefs.GetInt("LevelNumber") == 17)
-        {
-            PlayerPrefs.SetInt("L17Star", StarNumber);
-        }
-        if (PlayerPrefs.GetInt("LevelNumber") == 18)
-        {
-            PlayerPrefs.SetInt("L18Star", StarNumber);
-        }
-        if (PlayerPrefs.GetInt("LevelNumber") == 19)
-        {
-            PlayerPrefs.SetInt("L19Star", StarNumber);
-        }
-        if (PlayerPrefs.GetInt("LevelNumber") == 20)
-        {
-            PlayerPrefs.SetInt("L20Star", StarNumber);
-        }
-        if (PlayerPrefs.GetInt("LevelNumber") == 21)
-        {
-            PlayerPrefs.SetInt("L21Star", StarNumber);
-        }
-        if (PlayerPrefs.GetInt("LevelNumber") == 22)
-        {
-            PlayerPrefs.SetInt("L22Star", StarNumber);
-        }
-        if (PlayerPrefs.GetInt("LevelNumber") == 23)
-        {
-            PlayerPrefs.SetInt("L23Star", StarNumber);
-        }
-        if (PlayerPrefs.GetInt("LevelNumber") == 24)
-        {
-            PlayerPrefs.SetInt("L24Star", StarNumber);
-        }
-
-        if (PlayerPrefs.GetInt("LevelNumber") == 25)
-        {
-            PlayerPrefs.SetInt("L25Star", StarNumber);
-        }
-        if (PlayerPrefs.GetInt("LevelNumber") == 26)
-        {
-            PlayerPrefs.SetInt("L26Star", StarNumber);
-        }
         if (live >= 0)
         {
+            // Stars are stored under "L<n>Star" for levels 1–26, only for a run with a life left.
+            // This must happen before LevelNumber is advanced below.
+            if (PlayerPrefs.GetInt("LevelNumber") == 1)
+            {
+                PlayerPrefs.SetInt("L1Star", StarNumber);
+            }
+            if (PlayerPrefs.GetInt("LevelNumber") == 2)
+            {
+                PlayerPrefs.SetInt("L2Star", StarNumber);
+                print("L2Star   " + PlayerPrefs.GetInt("L2Star"));
+            }
+            if (PlayerPrefs.GetInt("LevelNumber") == 3)
+            {
+
+                PlayerPrefs.SetInt("L3Star", StarNumber);
+            }
+            if (PlayerPrefs.GetInt("LevelNumber") == 4)
+            {
+
+                PlayerPrefs.SetInt("L4Star", StarNumber);
+            }
+            if (PlayerPrefs.GetInt("LevelNumber") == 5)
+            {
+
+                PlayerPrefs.SetInt("L5Star", StarNumber);
+            }
+            if (PlayerPrefs.GetInt("LevelNumber") == 6)
+            {
+                PlayerPrefs.SetInt("L6Star", StarNumber);
+
+            }
+            if (PlayerPrefs.GetInt("LevelNumber") == 7)
+            {
+
+                PlayerPrefs.SetInt("L7Star", StarNumber);
+            }
+            if (PlayerPrefs.GetInt("LevelNumber") == 8)
+            {
+                PlayerPrefs.SetInt("L8Star", StarNumber);
+
+            }
+            if (PlayerPrefs.GetInt("LevelNumber") == 9)
+            {
+
+                PlayerPrefs.SetInt("L9Star", StarNumber);
+            }
+            if (PlayerPrefs.GetInt("LevelNumber") == 10)
+            {
+                PlayerPrefs.SetInt("L10Star", StarNumber);
+            }
+            if (PlayerPrefs.GetInt("LevelNumber") == 11)
+            {
+                PlayerPrefs.SetInt("L11Star", StarNumber);
+            }
+            if (PlayerPrefs.GetInt("LevelNumber") == 12)
+            {
+
+                PlayerPrefs.SetInt("L12Star", StarNumber);
+            }
+            if (PlayerPrefs.GetInt("LevelNumber") == 13)
+            {
+                PlayerPrefs.SetInt("L13Star", StarNumber);
+
+            }
+            if (PlayerPrefs.GetInt("LevelNumber") == 14)
+            {
+                PlayerPrefs.SetInt("L14Star", StarNumber);
+            }
+            if (PlayerPrefs.GetInt("LevelNumber") == 15)
+            {
+                PlayerPrefs.SetInt("L15Star", StarNumber);
+            }
+            if (PlayerPrefs.GetInt("LevelNumber") == 16)
+            {
+                PlayerPrefs.SetInt("L16Star", StarNumber);
+            }
+            if (PlayerPrefs.GetInt("LevelNumber") == 17)
+            {
+                PlayerPrefs.SetInt("L17Star", StarNumber);
+            }
+            if (PlayerPrefs.GetInt("LevelNumber") == 18)
+            {
+                PlayerPrefs.SetInt("L18Star", StarNumber);
+            }
+            if (PlayerPrefs.GetInt("LevelNumber") == 19)
+            {
+                PlayerPrefs.SetInt("L19Star", StarNumber);
+            }
+            if (PlayerPrefs.GetInt("LevelNumber") == 20)
+            {
+                PlayerPrefs.SetInt("L20Star", StarNumber);
+            }
+            if (PlayerPrefs.GetInt("LevelNumber") == 21)
+            {
+                PlayerPrefs.SetInt("L21Star", StarNumber);
+            }
+            if (PlayerPrefs.GetInt("LevelNumber") == 22)
+            {
+                PlayerPrefs.SetInt("L22Star", StarNumber);
+            }
+            if (PlayerPrefs.GetInt("LevelNumber") == 23)
+            {
+                PlayerPrefs.SetInt("L23Star", StarNumber);
+            }
+            if (PlayerPrefs.GetInt("LevelNumber") == 24)
+            {
+                PlayerPrefs.SetInt("L24Star", StarNumber);
+            }
+
+            if (PlayerPrefs.GetInt("LevelNumber") == 25)
+            {
+                PlayerPrefs.SetInt("L25Star", StarNumber);
+            }
+            if (PlayerPrefs.GetInt("LevelNumber") == 26)
+            {
+                PlayerPrefs.SetInt("L26Star", StarNumber);
+            }
             // Levels below 24 advance by one, so 23 becomes 24 while 24 and above stay put. WinCan
             // runs 4 s later and already sees the new number.
             if (PlayerPrefs.GetInt("LevelNumber") < 24)
@@ -502,7 +501,7 @@ public class GamePoint : MonoBehaviour
         }
         PlayerPrefs.SetInt("SoundOnOff", 0);
         AudioListener.volume = 1;
-        // The continue restarts at 300 s, which is above 60, so a finish after it can still earn 3
+        // The continue restarts at 300 s, which is above 30, so a finish after it can still earn 3
         // stars. Lives and all three stars are restored as well.
         manage.manageobject.timer = 300;
         live = 3;

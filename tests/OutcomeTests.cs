@@ -50,7 +50,11 @@ public class OutcomeTests : GameTest
 
         StartLevel(5);
         Play("wait 249", "touch Lvl4Block RoadEnd", "wait 5.6");
-        Assert.Equal(0, Pref("L5Star"));
+        Assert.Equal(3, Pref("L5Star"));
+
+        StartLevel(11);
+        Play("wait 288", "touch Lvl4Block RoadEnd", "wait 5.6");
+        Assert.Equal(1, Pref("L11Star"));
 
         StartLevel(10);
         Play("wait 274", "touch Lvl4Block RoadEnd", "wait 5.6");

@@ -152,9 +152,9 @@ public class GamePoint : MonoBehaviour
 
     public void EndCan()
     {
-        // The volume and SoundOnOff are both restored by reward12.
+        // paus keeps the sound off until reward12 or a button of the end screen lifts it.
         AudioListener.volume = 0;
-        PlayerPrefs.SetInt("SoundOnOff", 1);
+        PauseSetting.paus = true;
         EndCanvas.enabled = true;
         imageFailed.SetActive(true);
         imageComplete.SetActive(false);
@@ -194,7 +194,7 @@ public class GamePoint : MonoBehaviour
     {
 
         AudioListener.volume = 0;
-        PlayerPrefs.SetInt("SoundOnOff", 1);
+        PauseSetting.paus = true;
         EndCanvas.enabled = true;
         imageFailed.SetActive(false);
         imageComplete.SetActive(true);
@@ -499,7 +499,7 @@ public class GamePoint : MonoBehaviour
                 thir.SetActive(true);
             }
         }
-        PlayerPrefs.SetInt("SoundOnOff", 0);
+        PauseSetting.paus = false;
         AudioListener.volume = 1;
         // The continue restarts at 300 s, which is above 30, so a finish after it can still earn 3
         // stars. Lives and all three stars are restored as well.

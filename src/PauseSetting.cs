@@ -30,13 +30,13 @@ public class PauseSetting : MonoBehaviour {
 	public GameObject hall;
 	public GameObject thirper;
 	/// <summary>
-	/// Applies the stored sound choice every frame. A stored value other than 0 or 1 leaves the
-	/// volume as it is.
+	/// Applies the stored sound choice every frame, except that sound stays off while paus holds
+	/// (the pause and end screens). A stored value other than 0 or 1 leaves the volume as it is.
 	/// </summary>
 	void Update()
 	{
 		Debug.Log (paus);
-		if (PlayerPrefs.GetInt("SoundOnOff") == 0)
+		if (PlayerPrefs.GetInt("SoundOnOff") == 0 && !paus)
 		{
 			AudioListener.volume = 1f;
 		}
@@ -105,7 +105,7 @@ public class PauseSetting : MonoBehaviour {
 			soundon.SetActive(false);
 			soundoff.SetActive(true);
             PlayerPrefs.SetInt("SoundOnOff", 1);
-			AudioListener.volume = 1f;
+			AudioListener.volume = 0f;
         }
         else if (PlayerPrefs.GetInt("SoundOnOff") == 1)
         {
@@ -114,12 +114,13 @@ public class PauseSetting : MonoBehaviour {
 			soundoff.SetActive(false);
 			Debug.Log ("soundonnn");
             PlayerPrefs.SetInt("SoundOnOff", 0);
-			AudioListener.volume = 0f;
+			AudioListener.volume = 1f;
         }
     }
     public void pause()
 	{
 		Invoke ("pausead",0f);
+		paus = true;
 		AudioListener.volume = 0f;
         #region sound_system
         if (PlayerPrefs.GetInt("SoundOnOff") == 0)
@@ -181,7 +182,6 @@ public class PauseSetting : MonoBehaviour {
 
 		// The scene is replaced at the end of the frame, so the lines after this still run.
 		Application.LoadLevel(Application.loadedLevel);
-		PlayerPrefs.SetInt ("SoundOnOff", 0);
 		if (PlayerPrefs.GetInt ("ADSUNLOCK") == 0) {
 			Admob.Instance().removeBanner("defaultBanner");
 			Admob.Instance().showBannerRelative(AdSize.Banner, AdPosition.TOP_RIGHT, 0,"defaultBanner");
@@ -202,8 +202,6 @@ public class PauseSetting : MonoBehaviour {
 		#endregion
 		Time.timeScale = 1;
 		StartCoroutine(Example());
-
-		PlayerPrefs.SetInt ("SoundOnOff", 0);
 
 		if (PlayerPrefs.GetInt ("ADSUNLOCK") == 0) {
 			Admob.Instance().removeBanner("defaultBanner");
@@ -227,7 +225,7 @@ public class PauseSetting : MonoBehaviour {
 		#endregion
 		Time.timeScale = 1;
 		pauseCanvas.enabled = false;
-		PlayerPrefs.SetInt ("SoundOnOff", 0);
+		paus = false;
 		if (PlayerPrefs.GetInt ("ADSUNLOCK") == 0) {
 			Admob.Instance().removeBanner("defaultBanner");
 			Admob.Instance().showBannerRelative(AdSize.Banner, AdPosition.TOP_RIGHT, 0,"defaultBanner");
@@ -255,7 +253,7 @@ public class PauseSetting : MonoBehaviour {
         #endregion
        
         PlayerPrefs.SetInt("DestroyBackground", 1);
-        PlayerPrefs.SetInt("SoundOnOff", 0);
+        paus = false;
     }
     public void MainMenu()
     {
@@ -271,7 +269,6 @@ public class PauseSetting : MonoBehaviour {
         StartCoroutine(Example());
         PlayerPrefs.SetInt("DestroyBackground", 1);
         Application.LoadLevel("Loading");
-		PlayerPrefs.SetInt ("SoundOnOff", 0);
 		if (PlayerPrefs.GetInt ("ADSUNLOCK") == 0) {
 			// AdmobSplash records that an AdMob interstitial was shown. The next one is requested
 			// straight away. StartApp's splash is used when none is ready.

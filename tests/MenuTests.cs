@@ -135,10 +135,14 @@ public class MenuTests : GameTest
         Assert.Equal(0f, AudioListener.volume);
         Assert.True(Find("SoundOff").activeSelf);
         Assert.False(Find("SoundOn").activeSelf);
-        Play("click Start", "click Pause", "click Settings", "click Sound", "wait 0.1");
+        Play("click Start", "click Pause", "click Resume", "wait 0.1");
+        Assert.Equal(1, Pref("SoundOnOff"));
+        Assert.Equal(0f, AudioListener.volume);
+        Play("click Pause", "click Settings", "click Sound", "wait 0.1");
         Assert.Equal(0, Pref("SoundOnOff"));
         Assert.Equal(1f, AudioListener.volume);
         Play("click Sound", "click Home", "wait 5.2");
+        Assert.Equal(1, Pref("SoundOnOff"));
         Assert.Equal(1, Application.loadedLevel);
         Assert.Equal(1f, AudioListener.volume);
     }

@@ -24,7 +24,8 @@ public class OutcomeTests : GameTest
         StartLevel(1);
         Play("touch Tractor " + zone, "wait 1.1");
         Assert.Contains("image Failed", Screen);
-        Assert.Equal(1, Pref("SoundOnOff"));
+        Assert.Equal(0f, AudioListener.volume);
+        Assert.Equal(0, Pref("SoundOnOff"));
     }
 
     [Fact]

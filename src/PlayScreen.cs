@@ -113,7 +113,7 @@ public class PlayScreen : MonoBehaviour {
         #endregion
         QuitCanvas.enabled = false;
         StartCanvas.enabled = true;
-        LevelCanvas.enabled = true;
+        LevelCanvas.enabled = false;
 
     }
     public void play()

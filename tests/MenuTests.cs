@@ -46,6 +46,7 @@ public class MenuTests : GameTest
         Assert.Contains("canvas QuitCanvas", Screen);
         Play("click No");
         Assert.DoesNotContain("canvas QuitCanvas", Screen);
+        Assert.DoesNotContain("canvas LevelCanvas", Screen);
         Assert.False(Host.Quitted);
         Play("click Quit", "click Yes");
         Assert.True(Host.Quitted);

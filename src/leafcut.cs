@@ -7,7 +7,7 @@ public class leafcut : MonoBehaviour {
     /// and any other level keeps the last value.
     /// </summary>
     public static int a;
-    static bool cu;
+    bool cu;
     // Use this for initialization
     void Start () {
         if(PlayerPrefs.GetInt("LevelNumber")==3)
@@ -48,8 +48,8 @@ public class leafcut : MonoBehaviour {
         thirdpe.th.org1();
         particle.gameObject.SetActive(false);
         rect.SetActive(false);
-        // cu is shared by every leaf. It gates the decrement and is set again by any new cut or 3
-        // seconds after a decrement.
+        // cu gates this leaf's decrement and is set again by a new cut of it or 3 seconds after a
+        // decrement.
         if (cu)
         {
             a--;

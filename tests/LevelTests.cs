@@ -122,8 +122,8 @@ public class LevelTests : GameTest
         Assert.False(Find("Leaf1Mark").activeSelf);
         Assert.True(Get<Animator>("Cutter").GetBool("pl"));
         Assert.Equal("20", Text("Progress"));
-        for (int i = 2; i <= 5; i++) Play("touch Cutter Leaf" + i, "wait 4.1");
-        Play("wait 1");
+        for (int i = 2; i <= 5; i++) Play("touch Cutter Leaf" + i, "wait 1");
+        Play("wait 5");
         Assert.True(Find("SuccessPanel").activeSelf);
         Assert.Equal(3, Pref("L3Star"));
     }

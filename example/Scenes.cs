@@ -338,7 +338,7 @@ public static class Scenes
         GameObject jackObject = Zone("Jack", solid: true);
         jackscrpt jack = Add<jackscrpt>(jackObject);
         Add<Animator>(jackObject);
-        Add<Animation>(jackObject);
+        Add<Animation>(jackObject)["Take 001"].length = 2;
         jack.a = bridge; jack.jeck1 = Obj("JackDown"); jack.jeck12 = Obj("JackUp", active: false); jack.jeck13 = Obj("JackUp2", active: false);
         jack.jeckcube = Obj("JackBlock", active: false); jack.jeckcube2 = Obj("JackBlock2", active: false);
         Zone("JackPoint", tag: "jack");

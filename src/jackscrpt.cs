@@ -24,9 +24,10 @@ public class jackscrpt : MonoBehaviour
 
     public void Anim()
     {
-        // Negative speed plays "Take 001" in reverse; needs an Animation with that clip on this
-        // object.
+        // Negative speed plays "Take 001" in reverse from its end; needs an Animation with that
+        // clip on this object.
         Take["Take 001"].speed = -1;
+        Take["Take 001"].time = Take["Take 001"].length;
         Take.Play();
         print("control");
     }

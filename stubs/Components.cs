@@ -28,6 +28,9 @@ namespace UnityEngine
     public class AnimationState
     {
         public float speed { get; set; } = 1f;
+        public float time { get; set; }
+        /// <summary>The clip's length in seconds, as the scene's art gives it.</summary>
+        public float length { get; set; }
     }
 
     public class Animation : Behaviour
@@ -48,6 +51,17 @@ namespace UnityEngine
         {
             isPlaying = true;
             return true;
+        }
+
+        /// <summary>Each frame the clips run at their speed; played once, they stop past either end.</summary>
+        internal void Advance(float deltaTime)
+        {
+            if (!isPlaying) return;
+            foreach (AnimationState s in states.Values)
+            {
+                s.time += s.speed * deltaTime;
+                if (s.time < 0 || s.time > s.length) isPlaying = false;
+            }
         }
     }
 

@@ -236,6 +236,7 @@ namespace UnityEngine
                 if ((frozen & RigidbodyConstraints.FreezePositionZ) != 0) v.z = 0;
                 rb.transform.position += v;
             }
+            foreach (Animation a in Components<Animation>()) a.Advance(Time.deltaTime);
             foreach ((GameObject a, GameObject b) in startContacts.ToArray()) Touch(a, b);
             startContacts.Clear();
             contacts.RemoveAll(c => !Valid(c));

@@ -75,10 +75,12 @@ public class MachineTests : GameTest
         Assert.False(Find("JackPoint2").activeSelf);
         Assert.True(Find("JackUp2").activeSelf);
         Assert.False(Find("BridgeDeck").activeSelf);
-        Play("wait 2.1", "send Jack Anim", "send Jack jeckof");
+        Play("wait 2.1", "send Jack Anim", "send Jack jeckof", "wait 1");
         Assert.True(Find("BridgeDeck").activeSelf);
         Assert.True(Get<Animation>("Jack").isPlaying);
         Assert.Equal(-1f, Get<Animation>("Jack")["Take 001"].speed);
+        Play("wait 1.1");
+        Assert.False(Get<Animation>("Jack").isPlaying);
         Assert.True(Get<Animator>("Jack").GetBool("jeckoff"));
     }
 

@@ -26,7 +26,7 @@ public class cran2 : MonoBehaviour
     {
         // Bands are tested in ascending order and the first match wins, so 0.22 gives -2 and 0.55
         // gives -21.
-        if (bar.value == 0)
+        if (bar.value < 0.05f)
         {
             print(bar);
             // Assigning localEulerAngles replaces the whole local rotation each frame, so Y and Z

@@ -23,7 +23,7 @@ public class cran3 : MonoBehaviour
     {
         // Bands are tested in ascending order and the first match wins; for example 0.33 gives
         // -174.
-        if (bar.value == 0)
+        if (bar.value < 0.05f)
         {
             print(bar);
             // -1260 is three and a half full turns, so on its own axis it orients the same as 180.
@@ -75,7 +75,7 @@ public class cran3 : MonoBehaviour
             print(bar);
             X.transform.localEulerAngles = new Vector3(-156, -1260, -1260);
         }
-        else if (bar.value >= 0.5f && bar.value < 0.55f)
+        else if (bar.value >= 0.5f && bar.value < 0.60f)
         {
             print(bar);
             X.transform.localEulerAngles = new Vector3(-150, -1260, -1260);
@@ -90,14 +90,14 @@ public class cran3 : MonoBehaviour
             print(bar);
             X.transform.localEulerAngles = new Vector3(-138, -1260, -1260);
         }
-        else if (bar.value >= 0.7f && bar.value < 0.75f)
+        else if (bar.value >= 0.7f && bar.value < 0.8f)
         {
             print(bar);
             // Near the top the step widens to 8 degrees: -130 here, then -122, and -108 at the
             // last band.
             X.transform.localEulerAngles = new Vector3(-130, -1260, -1260);
         }
-        else if (bar.value >= 0.8f && bar.value < 0.85f)
+        else if (bar.value >= 0.8f && bar.value < 0.9f)
         {
             print(bar);
             X.transform.localEulerAngles = new Vector3(-122, -1260, -1260);

@@ -22,7 +22,7 @@ public class cran4 : MonoBehaviour
     {
         // First match wins. Up to 0.4 each 0.05 band adds 9 degrees of tilt, so 0.3 gives -54;
         // above that the steps are uneven, and 0.55 gives -92.
-        if (bar.value == 0)
+        if (bar.value < 0.05f)
         {
             print(bar);
             // The whole local rotation is set each frame, so Y and Z are forced to 0.

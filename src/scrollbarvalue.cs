@@ -21,8 +21,8 @@ public class scrollbarvalue : MonoBehaviour {
 		print ("lock     ........."+PlayerPrefs.GetInt ("lockNumb"));
 		
 		bar = this.gameObject.GetComponent<Scrollbar> ();
-		// Three levels per step, for example lockNumb 7 gives 0.2941. Values of 23 or above leave
-		// the bar unchanged.
+		// Three levels per step, for example lockNumb 7 gives 0.2941. Values above 24 leave the bar
+		// unchanged.
 		if (PlayerPrefs.GetInt ("lockNumb") <= 3 ) {
 			bar = this.gameObject.GetComponent<Scrollbar> ();
 			bar.value = 0;
@@ -36,16 +36,16 @@ public class scrollbarvalue : MonoBehaviour {
 		} else if (PlayerPrefs.GetInt ("lockNumb") > 9 && PlayerPrefs.GetInt ("lockNumb") <= 12 ) {
 			bar = this.gameObject.GetComponent<Scrollbar> ();
 			bar.value = 0.4301f;
-		} else if (PlayerPrefs.GetInt ("lockNumb") > 12 && PlayerPrefs.GetInt ("lockNumb") < 15 ) {
+		} else if (PlayerPrefs.GetInt ("lockNumb") > 12 && PlayerPrefs.GetInt ("lockNumb") <= 15 ) {
 			bar = this.gameObject.GetComponent<Scrollbar> ();
 			bar.value = 0.5784f;
-		} else if (PlayerPrefs.GetInt ("lockNumb") >= 15 && PlayerPrefs.GetInt ("lockNumb") < 18 ) {
+		} else if (PlayerPrefs.GetInt ("lockNumb") > 15 && PlayerPrefs.GetInt ("lockNumb") <= 18 ) {
 			bar = this.gameObject.GetComponent<Scrollbar> ();
 			bar.value = 0.71194f;
-		} else if (PlayerPrefs.GetInt ("lockNumb") >= 18 && PlayerPrefs.GetInt ("lockNumb") < 21 ) {
+		} else if (PlayerPrefs.GetInt ("lockNumb") > 18 && PlayerPrefs.GetInt ("lockNumb") <= 21 ) {
 			bar = this.gameObject.GetComponent<Scrollbar> ();
 			bar.value = 0.84609f;
-		} else if (PlayerPrefs.GetInt ("lockNumb") >= 21 && PlayerPrefs.GetInt ("lockNumb") < 23 ) {
+		} else if (PlayerPrefs.GetInt ("lockNumb") > 21 && PlayerPrefs.GetInt ("lockNumb") <= 24 ) {
 			bar = this.gameObject.GetComponent<Scrollbar> ();
 			bar.value = 1;
 		}

@@ -123,7 +123,7 @@ public class MenuTests : GameTest
         Open(1);
         Play("click Play", "click Select", "wait 0.1");
         Assert.True(Get<Button>("Level24").interactable);
-        Assert.Equal(0f, Get<Scrollbar>("LevelScroll").value);
+        Assert.Equal(1f, Get<Scrollbar>("LevelScroll").value);
         Play("click Level13");
         Assert.DoesNotContain("button Race", Screen);
     }

@@ -23,10 +23,11 @@ public class loader_script : MonoBehaviour {
 	void Start () {
 	}
 	void OnTriggerStay(Collider other){
-		// Time builds up across every collider that stays in the trigger and is never reset. Once
-		// the total passes five seconds, any later stay can fire a swap.
-		timeincr += Time.deltaTime;
+		// Time builds up while the parking stays in the trigger; once it passes five seconds the
+		// swap fires and the count starts again.
+		if (other.gameObject.tag == "parkingtag") timeincr += Time.deltaTime;
 		if (timeincr > 5f) {
+			timeincr = 0;
 		// Only a collider tagged "parkingtag" acts, and only when the saved LevelNumber is 8, 9,
 		// 13 or 19.
 		if (other.gameObject.tag == "parkingtag" && PlayerPrefs.GetInt ("LevelNumber") == 8) {

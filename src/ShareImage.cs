@@ -34,6 +34,7 @@ public class ShareImage : MonoBehaviour
         promos.SetActive(false);
 
         byte[] imageBytes = screenImage.EncodeToPNG();
+        Destroy(screenImage);
 
         // This creates the folder if needed and does nothing if it already exists, so the write
         // below has a folder to land in.

@@ -54,11 +54,9 @@ public class lookats : MonoBehaviour {
                     // or below gives a zero direction.
                     targetDir.y = 0.0f;
                     Quaternion rotation = Quaternion.LookRotation(targetDir);
-                    // The vehicle turns only when a nearer object is found, so each candidate in
-                    // iteration order nudges it, and the nearest one gets the final step. Slerp
-                    // clamps its factor to 1. At 60 fps the factor is 50 × 0.0167 ≈ 0.83, and at
-                    // 20 fps or slower the turn completes in one step.
-                    transform.rotation = Quaternion.Slerp(transform.rotation, rotation, Time.deltaTime * 50);
+                    // The vehicle turns only when a nearer object is found, so the nearest one gets
+                    // the last, whole turn.
+                    transform.rotation = rotation;
                 }
             }
 
@@ -81,7 +79,7 @@ public class lookats : MonoBehaviour {
                     Vector3 targetDir = go.transform.position - transform.position;
                     targetDir.y = 0.0f;
                     Quaternion rotation = Quaternion.LookRotation(targetDir);
-                    transform.rotation = Quaternion.Slerp(transform.rotation, rotation, Time.deltaTime*50);
+                    transform.rotation = rotation;
                 }
             }
 

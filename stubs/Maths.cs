@@ -113,23 +113,6 @@ namespace UnityEngine
             return new Quaternion((m02 + m20) / q, (m12 + m21) / q, q / 4, (m10 - m01) / q);
         }
 
-        public static Quaternion Slerp(Quaternion a, Quaternion b, float t)
-        {
-            t = Mathf.Clamp01(t);
-            float dot = a.x * b.x + a.y * b.y + a.z * b.z + a.w * b.w;
-            if (dot < 0) { b = new Quaternion(-b.x, -b.y, -b.z, -b.w); dot = -dot; }
-            float wa = 1 - t, wb = t;
-            if (dot < 0.9995f)
-            {
-                double th = Math.Acos(dot), st = Math.Sin(th);
-                wa = (float)(Math.Sin((1 - t) * th) / st);
-                wb = (float)(Math.Sin(t * th) / st);
-            }
-            var q = new Quaternion(wa * a.x + wb * b.x, wa * a.y + wb * b.y, wa * a.z + wb * b.z, wa * a.w + wb * b.w);
-            float n = (float)Math.Sqrt(q.x * q.x + q.y * q.y + q.z * q.z + q.w * q.w);
-            return new Quaternion(q.x / n, q.y / n, q.z / n, q.w / n);
-        }
-
         public static Quaternion Inverse(Quaternion q) => new Quaternion(-q.x, -q.y, -q.z, q.w);
 
         public static Quaternion operator *(Quaternion a, Quaternion b) => new Quaternion(

@@ -16,9 +16,9 @@ public class plantpullscrpt : MonoBehaviour {
 		
 		Debug.Log ("plant colliderrr");
 		if(other.gameObject.tag == "pullplant"){
-			StartCoroutine(Example(other));
-			// pulling stops overlapping triggers from raising the count twice while one pull is in
-			// progress, but the coroutine still starts each time.
+			// pulling stops overlapping triggers from starting a second pull, and raising the count
+			// twice, while one pull is in progress.
+			if (!pulling) StartCoroutine(Example(other));
 			if (!pulling) {
 				plantnumb++;
 			}

@@ -3,7 +3,7 @@ using UnityEngine.UI;
 public class levelwins : MonoBehaviour {
     public GameObject level;
     public Canvas rcc, mobile;
-    public static bool a;
+    public bool a;
 	// Use this for initialization
 	void Start () {
 		
@@ -11,16 +11,16 @@ public class levelwins : MonoBehaviour {
 
     // Update is called once per frame
     void Update () {
-        // The flag is static, so this runs once per session rather than once per scene. Both
-        // control canvases are hidden only if the level object is active on that frame.
+        // Both control canvases are hidden once, on the first frame the level object is active in
+        // this scene.
         if (!a)
         {
             if (level.activeInHierarchy)
             {
                 rcc.enabled = false;
                 mobile.enabled = false;
+                a = true;
             }
-            a = true;
         }
 		
 	}

@@ -237,7 +237,6 @@ public class GamePoint : MonoBehaviour
         rcc.enabled = false;
         MOBILE.enabled = false;
         slis.win1 = false;
-        Invoke("suce", 1f);
         print("sfsdfsdfsdfsdfsdfsdfsdfsdfsdfsdfsdfsd");
 
         // The stars saved are those the HUD shows: 30 s or more left gives 3, 15 s or more gives 2,
@@ -386,6 +385,7 @@ public class GamePoint : MonoBehaviour
             {
                 
             }
+            Invoke("suce", 1f);
             Invoke("WinCan", 4f);
         }
         else if (live < 0)

@@ -10,8 +10,11 @@ public class OutcomeTests : GameTest
         StartLevel(1);
         Play("touch Tractor Obstacle", "touch Tractor Obstacle", "touch Tractor Obstacle", "wait 3");
         Assert.DoesNotContain("canvas EndCanvas", Screen);
-        Play("touch Tractor Obstacle", "wait 2.1");
+        Play("touch Tractor Obstacle");
+        TakeOut(1, 10);
+        Play("wait 2.1");
         Assert.Contains("image Failed", Screen);
+        Assert.False(Find("SuccessPanel").activeSelf);
         Assert.DoesNotContain("canvas MobileCanvas", Screen);
         Assert.Equal(1, Pref("LevelNumber"));
     }

@@ -7,10 +7,10 @@ public class plantpullscrpt : MonoBehaviour {
 	private bool pulling;
 	// Use this for initialization
 	void Start () {
-	
+		plantnumb = 0;
 	}
 	/// <summary>
-	/// plantnumb is static, so all instances share one plant counter.
+	/// plantnumb is static, so all instances share one plant counter; each scene starts it at 0.
 	/// </summary>
 	void OnTriggerEnter(Collider other) {
 		

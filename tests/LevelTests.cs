@@ -148,6 +148,19 @@ public class LevelTests : GameTest
     }
 
     [Fact]
+    public void EveryReplayOfAPullLevelCanBeWon()
+    {
+        StartLevel(6);
+        for (int play = 1; play <= 7; play++)
+        {
+            for (int i = 1; i <= 5; i++) Play("touch Worker Weed" + i, "wait 3");
+            Play("wait 2");
+            Assert.True(Find("SuccessPanel").activeSelf, "play " + play);
+            Play("wait 4", "click Replay", "wait 0.1", "click Start", "send Manage camstnl");
+        }
+    }
+
+    [Fact]
     public void EachMarkerAndEachLeafCountsOnce()
     {
         StartLevel(8);

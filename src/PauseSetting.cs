@@ -287,7 +287,7 @@ public class PauseSetting : MonoBehaviour {
     }
     public void YesBtn()
     {
-
+		paus = false;
         #region sound_system
         if (PlayerPrefs.GetInt("SoundOnOff") == 0)
         {

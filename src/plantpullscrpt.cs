@@ -18,8 +18,8 @@ public class plantpullscrpt : MonoBehaviour {
 		if(other.gameObject.tag == "pullplant"){
 			// pulling stops overlapping triggers from starting a second pull, and raising the count
 			// twice, while one pull is in progress.
-			if (!pulling) StartCoroutine(Example(other));
 			if (!pulling) {
+				StartCoroutine(Example(other));
 				plantnumb++;
 			}
 				pulling = true;

@@ -20,7 +20,7 @@ public class GamePoint : MonoBehaviour
     public Text timing;
     int minutes;
     int seconds;
-    bool shaomao;
+    bool hidden;
     public GameObject tryBtn;
     public GameObject nextBtn;
     public GameObject imageFailed;
@@ -228,7 +228,7 @@ public class GamePoint : MonoBehaviour
             }
         }
     }
-    void suce()
+    void showSuccess()
     {
         succespanel.SetActive(true);
     }
@@ -385,7 +385,7 @@ public class GamePoint : MonoBehaviour
             {
                 
             }
-            Invoke("suce", 1f);
+            Invoke("showSuccess", 1f);
             Invoke("WinCan", 4f);
         }
         else if (live < 0)

@@ -84,7 +84,7 @@ public class PauseSetting : MonoBehaviour {
         }
 
     }
-	 IEnumerator Example() 
+	 IEnumerator waitTwoSeconds() 
 	{
 		yield return new WaitForSeconds(2f);
 
@@ -178,7 +178,7 @@ public class PauseSetting : MonoBehaviour {
 		#endregion
        
         Time.timeScale = 1;
-        StartCoroutine(Example());
+        StartCoroutine(waitTwoSeconds());
 
 		// The scene is replaced at the end of the frame, so the lines after this still run.
 		Application.LoadLevel(Application.loadedLevel);
@@ -201,7 +201,7 @@ public class PauseSetting : MonoBehaviour {
 		AudioListener.volume = 1f;
 		#endregion
 		Time.timeScale = 1;
-		StartCoroutine(Example());
+		StartCoroutine(waitTwoSeconds());
 
 		if (PlayerPrefs.GetInt ("ADSUNLOCK") == 0) {
 			Admob.Instance().removeBanner("defaultBanner");
@@ -231,14 +231,14 @@ public class PauseSetting : MonoBehaviour {
 			Admob.Instance().showBannerRelative(AdSize.Banner, AdPosition.TOP_RIGHT, 0,"defaultBanner");
 		}
 	}
-	void time12()
+	void normalTime()
 	{
 		Time.timeScale = 1;
 	}
     public void NextButton()//win
     {
         Time.timeScale = 1;
-        StartCoroutine(Example());
+        StartCoroutine(waitTwoSeconds());
         Application.LoadLevel("PlayScreen1");
 		// Tells PlayScreen to open on the level list instead of the start canvas. PlayScreen
 		// clears the flag once it has been used.
@@ -266,7 +266,7 @@ public class PauseSetting : MonoBehaviour {
         }
         #endregion
         Time.timeScale = 1;
-        StartCoroutine(Example());
+        StartCoroutine(waitTwoSeconds());
         PlayerPrefs.SetInt("DestroyBackground", 1);
         Application.LoadLevel("Loading");
 		if (PlayerPrefs.GetInt ("ADSUNLOCK") == 0) {
@@ -295,7 +295,7 @@ public class PauseSetting : MonoBehaviour {
         }
         #endregion
         Time.timeScale = 1;
-        StartCoroutine(Example());
+        StartCoroutine(waitTwoSeconds());
 
         PlayerPrefs.SetInt("DestroyBackground", 1);
         Application.LoadLevel("PlayScreen1");
@@ -309,7 +309,7 @@ public class PauseSetting : MonoBehaviour {
             button.Play();
         }
         #endregion
-        StartCoroutine(Example());
+        StartCoroutine(waitTwoSeconds());
 		AudioListener.volume = 1f;
         Time.timeScale = 1;
     }

@@ -78,7 +78,7 @@ public class PlayScreen : MonoBehaviour {
         QuitCanvas.enabled = true;
     }
 
-    void func1()
+    void closeLoading()
     {
 
         // Values other than 0 and 1 leave the canvases unchanged.

@@ -20,9 +20,9 @@ public class cutterani : MonoBehaviour {
         animator = GetComponent<Animator>();
         animator.SetBool("pl", false);
         // The cutting sound starts two seconds after the animation flag changes.
-        Invoke("cutso", 2f);
+        Invoke("cutSoundOn", 2f);
     }
-    private void cutso()
+    private void cutSoundOn()
     {
         // A repeated call does not restart a sound that is already playing.
         if (!cut.isPlaying)
@@ -30,7 +30,7 @@ public class cutterani : MonoBehaviour {
             cut.Play();
         }
     }
-    private void cutsoff()
+    private void cutSoundOff()
     {
         cut.Stop();
     }
@@ -38,7 +38,7 @@ public class cutterani : MonoBehaviour {
     {
         animator = GetComponent<Animator>();
         animator.SetBool("pl", true);
-        Invoke("cutsoff", 0f);
+        Invoke("cutSoundOff", 0f);
     }
     void Update () {
 		

@@ -9,13 +9,13 @@ public class jackscrpt : MonoBehaviour
     public brdgcons a;
     Animator animator;
     public GameObject jeck1, jeck12, jeck13, jeckcube, jeckcube2;
-    Animation Take;
+    Animation jackAnimation;
     public static jackscrpt pl;
 
     void Start()
     {
         animator = GetComponent<Animator>();
-        Take = GetComponent<Animation>();
+        jackAnimation = GetComponent<Animation>();
     }
     void Awake()
     {
@@ -26,9 +26,9 @@ public class jackscrpt : MonoBehaviour
     {
         // Negative speed plays "Take 001" in reverse from its end; needs an Animation with that
         // clip on this object.
-        Take["Take 001"].speed = -1;
-        Take["Take 001"].time = Take["Take 001"].length;
-        Take.Play();
+        jackAnimation["Take 001"].speed = -1;
+        jackAnimation["Take 001"].time = jackAnimation["Take 001"].length;
+        jackAnimation.Play();
         print("control");
     }
     public void jeckof()
@@ -37,8 +37,8 @@ public class jackscrpt : MonoBehaviour
     }
 
     /// <summary>
-    /// win and main run by name through Invoke after 2 seconds, so renaming them breaks those calls
-    /// without an error.
+    /// jackUp and mainforOn run by name through Invoke after 2 seconds, so renaming them breaks those
+    /// calls without an error.
     /// </summary>
     void OnTriggerEnter(Collider other)
     {
@@ -46,11 +46,11 @@ public class jackscrpt : MonoBehaviour
         {
             animator.SetBool("jeckani", true);
             a.scndjack();
-            Invoke("win", 2);
+            Invoke("jackUp", 2);
         }
         if (other.gameObject.tag == "jack2")
         {
-            Invoke("main", 2);
+            Invoke("mainforOn", 2);
             jeck13.SetActive(true);
             jeck1.SetActive(false);
             jeckcube2.SetActive(true);
@@ -60,7 +60,7 @@ public class jackscrpt : MonoBehaviour
             other.gameObject.SetActive(false);
         }
     }
-    void main()
+    void mainforOn()
     {
         a.mainfor.SetActive(true);
     }
@@ -68,7 +68,7 @@ public class jackscrpt : MonoBehaviour
     {
         yield return new WaitForSeconds(1);
     }
-    void win()
+    void jackUp()
     {
         a.mainfor.SetActive(true);
         jeck12.SetActive(true);

@@ -7,7 +7,7 @@ public class leafcut : MonoBehaviour {
     /// and any other level keeps the last value.
     /// </summary>
     public static int a;
-    bool cu;
+    bool countable;
     // Use this for initialization
     void Start () {
         if(PlayerPrefs.GetInt("LevelNumber")==3)
@@ -36,30 +36,30 @@ public class leafcut : MonoBehaviour {
             Collider collider =GetComponent<Collider>();
             // Turning off the collider means each leaf counts once.
             collider.enabled = false;
-            Invoke("cut1of",4f);
-            cu = true;
+            Invoke("cutDone",4f);
+            countable = true;
 
         }
     }
 
-    void cut1of()
+    void cutDone()
     {
         cutterani.co.cutoff11();
         thirdpe.th.org1();
         particle.gameObject.SetActive(false);
         rect.SetActive(false);
-        // cu gates this leaf's decrement and is set again by a new cut of it or 3 seconds after a
-        // decrement.
-        if (cu)
+        // countable gates this leaf's decrement and is set again by a new cut of it or 3 seconds after
+        // a decrement.
+        if (countable)
         {
             a--;
-            cu = false;
+            countable = false;
             Invoke("cutok", 3);
         }
     }
     void cutok()
     {
-        cu = true;
+        countable = true;
     }
     void OnTriggerExit(Collider other)
     {

@@ -111,10 +111,10 @@ public class loa_scr : MonoBehaviour
     }
     void OnTriggerExit(Collider collider)
     {
-        coliider12();
+        solidify();
     }
 
-    void coliider12()
+    void solidify()
     {
         // Needs at least two BoxColliders on this object, taken in the order they sit on it.
         colliders = gameObject.GetComponents<BoxCollider>();

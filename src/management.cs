@@ -9,9 +9,9 @@ public class management : MonoBehaviour {
 		// forward.
 		this.gameObject.GetComponent<Rigidbody>().velocity = transform.forward * 50;
 		// The boost indicator hides after 5 seconds; the velocity itself is not reset.
-		Invoke ("func", 5);
+		Invoke ("hideBoost", 5);
 	}
-	void func(){
+	void hideBoost(){
 		BoostShow.SetActive (false);
 
 	}

@@ -1,7 +1,7 @@
 using UnityEngine;
 
 public class onoff_script : MonoBehaviour {
-    bool shaomao;
+    bool hidden;
     Renderer rendering;
 	
 	/// <summary>
@@ -14,19 +14,19 @@ public class onoff_script : MonoBehaviour {
         }
         // The renderer is fetched here, so the null check above is reached before any assignment.
         rendering = gameObject.GetComponent<Renderer>();
-        InvokeRepeating("showGogo", 0, 0.5f);
+        InvokeRepeating("blink", 0, 0.5f);
 	}
-    void showGogo()
+    void blink()
     {
-        if (shaomao==false)
+        if (hidden==false)
         {
             rendering.enabled = false;
-            shaomao = true;
+            hidden = true;
         }
         else
         {
             rendering.enabled = true;
-            shaomao = false;
+            hidden = false;
         }
     }
     void Update () {

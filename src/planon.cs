@@ -36,12 +36,12 @@ public class planon : MonoBehaviour {
 			// Disabling the collider makes each marker count only once.
 			coll.enabled = false;
 			a -- ;
-			Invoke ("pla",1f);
+			Invoke ("showPlant",1f);
 
 		}
 
 	}
-	void pla(){ 
+	void showPlant(){ 
 		plant.SetActive (true);
 	}
 	// Update is called once per frame

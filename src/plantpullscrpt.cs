@@ -19,13 +19,13 @@ public class plantpullscrpt : MonoBehaviour {
 			// pulling stops overlapping triggers from starting a second pull, and raising the count
 			// twice, while one pull is in progress.
 			if (!pulling) {
-				StartCoroutine(Example(other));
+				StartCoroutine(pull(other));
 				plantnumb++;
 			}
 				pulling = true;
 		}
 	}
-	IEnumerator Example(Collider other) {
+	IEnumerator pull(Collider other) {
 		
 		yield return new WaitForSeconds (1);
 		other.gameObject.SetActive (false);
@@ -33,22 +33,22 @@ public class plantpullscrpt : MonoBehaviour {
 		// reach.
 		plant [plantnumb].SetActive (true);
 	
-		Invoke ("plant1",1.8f);
+		Invoke ("release",1.8f);
 	}
 	/// <summary>
 	/// Frees the plant from its parent and constraints and pushes it along its own z axis.
 	/// </summary>
-	void plant1(){ 
-		Rigidbody plants = plant[plantnumb].GetComponent<Rigidbody> ();
-		plants.constraints = RigidbodyConstraints.None;
+	void release(){ 
+		Rigidbody body = plant[plantnumb].GetComponent<Rigidbody> ();
+		body.constraints = RigidbodyConstraints.None;
 		plant [plantnumb].transform.parent = null; 
-		plants.AddRelativeForce (0f,0f,90);
+		body.AddRelativeForce (0f,0f,90);
 	
 		// Cleared only here, about 2.8 s after the trigger, so new pulls count again from then on.
 		pulling = false;
-		Invoke("org1",1f);
+		Invoke("countPull",1f);
 	}
-	void org1(){ 
+	void countPull(){ 
 		thirdpe.th.org ();
 	}
 	// Update is called once per frame

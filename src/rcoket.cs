@@ -6,7 +6,7 @@ public class rcoket : MonoBehaviour {
 	bool fireRate;
 	int fireTime;
 	void Start () {
-		StartCoroutine ("Func");
+		StartCoroutine ("launch");
 
 	}
 	
@@ -23,11 +23,11 @@ public class rcoket : MonoBehaviour {
 	/// Spawns a copy of the missile every 2 seconds at a fixed world position, looping by
 	/// restarting itself.
 	/// </summary>
-	IEnumerator Func () {
+	IEnumerator launch () {
 		yield return new WaitForSeconds (2);
 		Instantiate(MissileBarrel,new Vector3(-10.7f,27.1f,480.4f),Quaternion.identity);
 
-		StartCoroutine ("Func");
+		StartCoroutine ("launch");
 	}
 
 

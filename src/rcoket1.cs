@@ -6,7 +6,7 @@ public class rcoket1 : MonoBehaviour {
 	bool fireRate;
 	int fireTime;
 	void Start () {
-		StartCoroutine ("Func");
+		StartCoroutine ("launch");
 		
 	}
 	
@@ -24,11 +24,11 @@ public class rcoket1 : MonoBehaviour {
 	/// <summary>
 	/// Spawns a copy every 2 seconds at its own fixed world position; repeats by restarting itself.
 	/// </summary>
-	IEnumerator Func () {
+	IEnumerator launch () {
 		yield return new WaitForSeconds (2);
 		Instantiate(MissileBarrel,new Vector3(437.4f,20.4f,48.4f),Quaternion.identity);
 		
-		StartCoroutine ("Func");
+		StartCoroutine ("launch");
 	}
 	
 	

@@ -11,12 +11,12 @@ public class road : MonoBehaviour {
 		if (other.gameObject.tag == "Player") {
 			
 			// Shows the next road 0.8 seconds after the player enters.
-			Invoke ("roo1234", 0.8f);
+			Invoke ("showRoad", 0.8f);
 			
 		}
 		
 	}
-	void roo1234 () {
+	void showRoad () {
 		this.road1.SetActive (true);
 	}
 	// Update is called once per frame

@@ -9,13 +9,13 @@ public class scrollbarvalue : MonoBehaviour {
 
 		// Sets the level-select scroll position every 0.5 seconds for the first second, in case
 		// layout resets it.
-		InvokeRepeating ("locks", 0.000f, 0.5f);
-		Invoke ("unlock", 1);	
+		InvokeRepeating ("scrollToUnlocked", 0.000f, 0.5f);
+		Invoke ("stopScrolling", 1);	
 	}
-	void unlock () {
+	void stopScrolling () {
 		CancelInvoke();
 	}
-	void locks () {
+	void scrollToUnlocked () {
 		// Writing back the stored value creates the key with 0 if it is missing.
 		PlayerPrefs.SetInt ("lockNumb", PlayerPrefs.GetInt ("lockNumb"));
 		print ("lock     ........."+PlayerPrefs.GetInt ("lockNumb"));

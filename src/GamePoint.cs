@@ -89,16 +89,16 @@ public class GamePoint : MonoBehaviour
             }
         
         }
-        if (UnityAdsRewardedButton.rewar)
+        if (UnityAdsRewardedButton.rewarded)
         {
             Admob.Instance().removeBanner("defaultBanner");
             reward12();
             // Clearing the flag after handling it makes reward12 run once per reward.
-            UnityAdsRewardedButton.rewar = false;
+            UnityAdsRewardedButton.rewarded = false;
         }
-        if (unloadblocks.a > 3)
+        if (unloadblocks.unloaded > 3)
         {
-            unloadblocks.a = 0;
+            unloadblocks.unloaded = 0;
         }
 
         // Stars drop as time runs out. Below 30 s the third goes, below 15 s the second, and at
@@ -152,9 +152,9 @@ public class GamePoint : MonoBehaviour
 
     public void EndCan()
     {
-        // paus keeps the sound off until reward12 or a button of the end screen lifts it.
+        // paused keeps the sound off until reward12 or a button of the end screen lifts it.
         AudioListener.volume = 0;
-        PauseSetting.paus = true;
+        PauseSetting.paused = true;
         EndCanvas.enabled = true;
         imageFailed.SetActive(true);
         imageComplete.SetActive(false);
@@ -194,7 +194,7 @@ public class GamePoint : MonoBehaviour
     {
 
         AudioListener.volume = 0;
-        PauseSetting.paus = true;
+        PauseSetting.paused = true;
         EndCanvas.enabled = true;
         imageFailed.SetActive(false);
         imageComplete.SetActive(true);
@@ -236,7 +236,7 @@ public class GamePoint : MonoBehaviour
     {
         rcc.enabled = false;
         MOBILE.enabled = false;
-        slis.win1 = false;
+        slis.counting = false;
         print("sfsdfsdfsdfsdfsdfsdfsdfsdfsdfsdfsdfsd");
 
         // The stars saved are those the HUD shows: 30 s or more left gives 3, 15 s or more gives 2,
@@ -499,7 +499,7 @@ public class GamePoint : MonoBehaviour
                 thir.SetActive(true);
             }
         }
-        PauseSetting.paus = false;
+        PauseSetting.paused = false;
         AudioListener.volume = 1;
         // The continue restarts at 300 s, which is above 30, so a finish after it can still earn 3
         // stars. Lives and all three stars are restored as well.

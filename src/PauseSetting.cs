@@ -24,19 +24,19 @@ public class PauseSetting : MonoBehaviour {
     public GameObject soundoff;
     public GameObject rcc;
 	
-	public static bool levelbool = false;
+	public static bool openLevelList = false;
 
-	public static bool paus ;
+	public static bool paused ;
 	public GameObject hall;
 	public GameObject thirper;
 	/// <summary>
-	/// Applies the stored sound choice every frame, except that sound stays off while paus holds
+	/// Applies the stored sound choice every frame, except that sound stays off while paused holds
 	/// (the pause and end screens). A stored value other than 0 or 1 leaves the volume as it is.
 	/// </summary>
 	void Update()
 	{
-		Debug.Log (paus);
-		if (PlayerPrefs.GetInt("SoundOnOff") == 0 && !paus)
+		Debug.Log (paused);
+		if (PlayerPrefs.GetInt("SoundOnOff") == 0 && !paused)
 		{
 			AudioListener.volume = 1f;
 		}
@@ -120,7 +120,7 @@ public class PauseSetting : MonoBehaviour {
     public void pause()
 	{
 		Invoke ("pausead",0f);
-		paus = true;
+		paused = true;
 		AudioListener.volume = 0f;
         #region sound_system
         if (PlayerPrefs.GetInt("SoundOnOff") == 0)
@@ -167,7 +167,7 @@ public class PauseSetting : MonoBehaviour {
     
     public void Restart()//pause
 	{	
-		paus = false;
+		paused = false;
         #region sound_system
         if (PlayerPrefs.GetInt("SoundOnOff") == 0)
         {
@@ -191,7 +191,7 @@ public class PauseSetting : MonoBehaviour {
 	 
 	public void Restart1()//pause
 	{
-		paus = false;
+		paused = false;
 		#region sound_system
 		if (PlayerPrefs.GetInt("SoundOnOff") == 0)
 		{
@@ -225,7 +225,7 @@ public class PauseSetting : MonoBehaviour {
 		#endregion
 		Time.timeScale = 1;
 		pauseCanvas.enabled = false;
-		paus = false;
+		paused = false;
 		if (PlayerPrefs.GetInt ("ADSUNLOCK") == 0) {
 			Admob.Instance().removeBanner("defaultBanner");
 			Admob.Instance().showBannerRelative(AdSize.Banner, AdPosition.TOP_RIGHT, 0,"defaultBanner");
@@ -242,7 +242,7 @@ public class PauseSetting : MonoBehaviour {
         Application.LoadLevel("PlayScreen1");
 		// Tells PlayScreen to open on the level list instead of the start canvas. PlayScreen
 		// clears the flag once it has been used.
-		levelbool = true;
+		openLevelList = true;
 
         #region sound_system
         if (PlayerPrefs.GetInt("SoundOnOff") == 0)
@@ -253,11 +253,11 @@ public class PauseSetting : MonoBehaviour {
         #endregion
        
         PlayerPrefs.SetInt("DestroyBackground", 1);
-        paus = false;
+        paused = false;
     }
     public void MainMenu()
     {
-		paus = false;
+		paused = false;
         #region sound_system
         if (PlayerPrefs.GetInt("SoundOnOff") == 0)
         {
@@ -287,7 +287,7 @@ public class PauseSetting : MonoBehaviour {
     }
     public void YesBtn()
     {
-		paus = false;
+		paused = false;
         #region sound_system
         if (PlayerPrefs.GetInt("SoundOnOff") == 0)
         {

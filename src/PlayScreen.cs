@@ -46,10 +46,10 @@ public class PlayScreen : MonoBehaviour {
 
 		// A one-shot flag. Clearing it here means any later load of this scene shows the start
 		// canvas again.
-		if (PauseSetting.levelbool) {
+		if (PauseSetting.openLevelList) {
 			LevelCanvas.enabled = true;
 			lvlcanvas.SetActive (true);
-			PauseSetting.levelbool = false;
+			PauseSetting.openLevelList = false;
 		}
 		else 
 		{

@@ -2,11 +2,11 @@ using UnityEngine;
 using UnityEngine.Advertisements;
 
 /// <summary>
-/// The continue button of the fail screen: plays a rewarded video, and rewar is set only when it
-/// was watched to the end. GamePoint handles and clears it.
+/// The continue button of the fail screen: plays a rewarded video, and rewarded is set only when
+/// it was watched to the end. GamePoint handles and clears it.
 /// </summary>
 public class UnityAdsRewardedButton : MonoBehaviour {
-	public static bool rewar;
+	public static bool rewarded;
 	public void ShowRewardedAd () {
 		if (Advertisement.IsReady("rewardedVideo"))
 		{
@@ -17,7 +17,7 @@ public class UnityAdsRewardedButton : MonoBehaviour {
 	void HandleShowResult (ShowResult result) {
 		if (result == ShowResult.Finished)
 		{
-			rewar = true;
+			rewarded = true;
 		}
 	}
 }

@@ -7,7 +7,7 @@ public class imagfilling : MonoBehaviour
     public Image img1;
     public Image img2;
     public static imagfilling img;
-    public static bool ff;
+    public static bool filled;
     void Start()
     {
         img1.fillAmount = 0;
@@ -35,8 +35,8 @@ public class imagfilling : MonoBehaviour
         }
         if (img2.fillAmount == 1)
         {
-            // Nothing here sets ff back to false, and as a static it outlives this object.
-            ff = true;
+            // Nothing here sets filled back to false, and as a static it outlives this object.
+            filled = true;
         }
     }
 }

@@ -6,14 +6,14 @@ public class instructionscript : MonoBehaviour {
     /// This flag is static, so it survives scene reloads. The instructions show once per session,
     /// and level 3 resets the flag.
     /// </summary>
-    public static bool ins = false;
+    public static bool seen = false;
 	// Use this for initialization
 	void Start () {
         if (PlayerPrefs.GetInt("LevelNumber") == 3)
         {
-            ins = false;
+            seen = false;
         }
-        if (ins)
+        if (seen)
         {
             a[0].SetActive(false);
             a[1].SetActive(false);
@@ -25,14 +25,14 @@ public class instructionscript : MonoBehaviour {
         a[0].SetActive(false);
         a[1].SetActive(false);
         a[2].SetActive(false);
-        ins = true;
+        seen = true;
 
     }
     // Update is called once per frame
     void Update () {
-        // While ins is false, the three objects are switched back on every frame. Only cli hides
+        // While seen is false, the three objects are switched back on every frame. Only cli hides
         // them for good, and a needs at least three elements.
-        if (!ins)
+        if (!seen)
         {
             a[0].SetActive(true);
             a[1].SetActive(true);

@@ -6,25 +6,25 @@ public class leafcut : MonoBehaviour {
     /// This is the shared count of leaves still to cut. It is set only on levels 3, 9, 15 and 21,
     /// and any other level keeps the last value.
     /// </summary>
-    public static int a;
+    public static int leavesLeft;
     bool countable;
     // Use this for initialization
     void Start () {
         if(PlayerPrefs.GetInt("LevelNumber")==3)
         {
-            a = 5;
+            leavesLeft = 5;
         }
         if (PlayerPrefs.GetInt("LevelNumber") == 9)
         {
-            a = 8;
+            leavesLeft = 8;
         }
         if (PlayerPrefs.GetInt("LevelNumber") == 15)
         {
-            a = 5;
+            leavesLeft = 5;
         }
         if (PlayerPrefs.GetInt("LevelNumber") == 21)
         {
-            a = 8;
+            leavesLeft = 8;
         }
     }
     void OnTriggerEnter(Collider other)
@@ -52,7 +52,7 @@ public class leafcut : MonoBehaviour {
         // a decrement.
         if (countable)
         {
-            a--;
+            leavesLeft--;
             countable = false;
             Invoke("cutok", 3);
         }

@@ -2,7 +2,7 @@ using UnityEngine;
 using UnityEngine.UI;
 
 public class loader_script : MonoBehaviour {
-	private float timeincr;
+	private float parkedTime;
 	public GameObject[] levels;
 	public GameObject prado1;
 	public GameObject prado2;
@@ -25,9 +25,9 @@ public class loader_script : MonoBehaviour {
 	void OnTriggerStay(Collider other){
 		// Time builds up while the parking stays in the trigger; once it passes five seconds the
 		// swap fires and the count starts again.
-		if (other.gameObject.tag == "parkingtag") timeincr += Time.deltaTime;
-		if (timeincr > 5f) {
-			timeincr = 0;
+		if (other.gameObject.tag == "parkingtag") parkedTime += Time.deltaTime;
+		if (parkedTime > 5f) {
+			parkedTime = 0;
 		// Only a collider tagged "parkingtag" acts, and only when the saved LevelNumber is 8, 9,
 		// 13 or 19.
 		if (other.gameObject.tag == "parkingtag" && PlayerPrefs.GetInt ("LevelNumber") == 8) {

@@ -368,7 +368,7 @@ public class manage : MonoBehaviour
 			cam2.enabled=true;
 			cammm1.SetActive (false);
 			cammm.SetActive (false);
-			slis.win1=true;
+			slis.counting=true;
 			loadi.SetActive (true);
 			tim=true;
         // Touches instructions[0..19] and anicam[0..9], so both arrays need at least that many

@@ -5,28 +5,28 @@ using UnityEngine;
 /// </summary>
 public class planon : MonoBehaviour {
 	public GameObject plant;
-	public static int a;
+	public static int markersLeft;
 	public static planon b;
 	// Use this for initialization
 	void Start () {
 	}
 	/// <summary>
-	/// a is a shared count of markers left; it is only reset for levels 2, 8, 14 and 20, and on
-	/// other levels it keeps its previous value.
+	/// markersLeft is a shared count of markers left; it is only reset for levels 2, 8, 14 and 20,
+	/// and on other levels it keeps its previous value.
 	/// </summary>
 	void Awake(){
 
 		if (PlayerPrefs.GetInt("LevelNumber") == 2){
-			a = 12;
+			markersLeft = 12;
 		}
 		if (PlayerPrefs.GetInt("LevelNumber") == 8){
-			a = 18;
+			markersLeft = 18;
 		}
 		if (PlayerPrefs.GetInt("LevelNumber") == 14){
-			a = 12;
+			markersLeft = 12;
 		}
 		if (PlayerPrefs.GetInt("LevelNumber") == 20){
-			a = 18;
+			markersLeft = 18;
 		}
 		b = this;
 	}
@@ -35,7 +35,7 @@ public class planon : MonoBehaviour {
 			Collider coll = GetComponent<Collider>();
 			// Disabling the collider makes each marker count only once.
 			coll.enabled = false;
-			a -- ;
+			markersLeft -- ;
 			Invoke ("showPlant",1f);
 
 		}

@@ -9,7 +9,7 @@ public Text valus;
 	public float b;
 	public bool win;
 public GameObject trah;
-public static bool win1;
+public static bool counting;
 void Start () {
 		win = false;
 		if(PlayerPrefs.GetInt("LevelNumber")==1){
@@ -116,7 +116,7 @@ void Start () {
 	}
 
 	void Update () {
-		if(win1==true){
+		if(counting==true){
 
 			if(PlayerPrefs.GetInt("LevelNumber")==1){
 				valus.text = (-(a/b*100f-100f)).ToString();
@@ -129,9 +129,9 @@ void Start () {
 
 			}
 			if(PlayerPrefs.GetInt("LevelNumber")==2){
-				valus.text = Mathf.Round(-(planon.a/b*100-100)).ToString();
+				valus.text = Mathf.Round(-(planon.markersLeft/b*100-100)).ToString();
 
-			if(win == false && planon.a == 0)
+			if(win == false && planon.markersLeft == 0)
 				{
 					GamePoint.game.EndCanWin();
 					win = true;
@@ -139,9 +139,9 @@ void Start () {
 
 			}
 			if(PlayerPrefs.GetInt("LevelNumber")==3){
-				valus.text = (-(leafcut.a/b*100f-100f)).ToString();
+				valus.text = (-(leafcut.leavesLeft/b*100f-100f)).ToString();
 
-			if(win == false && leafcut.a == 0)
+			if(win == false && leafcut.leavesLeft == 0)
 				{
 					GamePoint.game.EndCanWin();
 					win = true;
@@ -171,9 +171,9 @@ void Start () {
 
 			}
 			if(PlayerPrefs.GetInt("LevelNumber")==6){
-				valus.text = (-(thirdpe.lvl6/b*100f-100f)).ToString();
+				valus.text = (-(thirdpe.plantsLeft/b*100f-100f)).ToString();
 
-			if(win == false && thirdpe.lvl6 == 0)
+			if(win == false && thirdpe.plantsLeft == 0)
 				{
 					GamePoint.game.EndCanWin();
 					win = true;
@@ -191,8 +191,8 @@ void Start () {
 
 			}
 			if(PlayerPrefs.GetInt("LevelNumber")==8){
-				valus.text = Mathf.Round(-(planon.a/b*100-100)).ToString();
-				if(win == false && planon.a == 0)
+				valus.text = Mathf.Round(-(planon.markersLeft/b*100-100)).ToString();
+				if(win == false && planon.markersLeft == 0)
 				{
 					GamePoint.game.EndCanWin();
 					win = true;
@@ -200,9 +200,9 @@ void Start () {
 
 			}
 			if(PlayerPrefs.GetInt("LevelNumber")==9){
-				valus.text = Mathf.Round(-(leafcut.a/b*100-100)).ToString();
+				valus.text = Mathf.Round(-(leafcut.leavesLeft/b*100-100)).ToString();
 
-			if(win == false && leafcut.a == 0)
+			if(win == false && leafcut.leavesLeft == 0)
 				{
 					GamePoint.game.EndCanWin();
 					win = true;
@@ -230,8 +230,8 @@ void Start () {
 
 			}
 			if(PlayerPrefs.GetInt("LevelNumber")==12){
-				valus.text = (-(thirdpe.lvl6/b*100f-100f)).ToString();
-				if(win == false && thirdpe.lvl6 == 0)
+				valus.text = (-(thirdpe.plantsLeft/b*100f-100f)).ToString();
+				if(win == false && thirdpe.plantsLeft == 0)
 				{
 					GamePoint.game.EndCanWin();
 					win = true;
@@ -249,9 +249,9 @@ void Start () {
 
 			}
 			if(PlayerPrefs.GetInt("LevelNumber")==14){
-				valus.text = Mathf.Round(-(planon.a/b*100-100)).ToString();
+				valus.text = Mathf.Round(-(planon.markersLeft/b*100-100)).ToString();
 
-			if(win == false && planon.a == 0)
+			if(win == false && planon.markersLeft == 0)
 				{
 					GamePoint.game.EndCanWin();
 					win = true;
@@ -259,9 +259,9 @@ void Start () {
 
 			}
 			if(PlayerPrefs.GetInt("LevelNumber")==15){
-				valus.text = (-(leafcut.a/b*100f-100f)).ToString();
+				valus.text = (-(leafcut.leavesLeft/b*100f-100f)).ToString();
 
-			if(win == false && leafcut.a == 0)
+			if(win == false && leafcut.leavesLeft == 0)
 				{
 					GamePoint.game.EndCanWin();
 					win = true;
@@ -290,9 +290,9 @@ void Start () {
 
 			}
 			if(PlayerPrefs.GetInt("LevelNumber")==18){
-				valus.text = (-(thirdpe.lvl6/b*100f-100f)).ToString();
+				valus.text = (-(thirdpe.plantsLeft/b*100f-100f)).ToString();
 
-			if(win == false && thirdpe.lvl6 == 0)
+			if(win == false && thirdpe.plantsLeft == 0)
 				{
 					GamePoint.game.EndCanWin();
 					win = true;
@@ -310,9 +310,9 @@ void Start () {
 
 			}
 			if(PlayerPrefs.GetInt("LevelNumber")==20){
-				valus.text = Mathf.Round(-(planon.a/b*100-100)).ToString();
+				valus.text = Mathf.Round(-(planon.markersLeft/b*100-100)).ToString();
 
-			if(win == false && planon.a == 0)
+			if(win == false && planon.markersLeft == 0)
 				{
 					GamePoint.game.EndCanWin();
 					win = true;
@@ -320,9 +320,9 @@ void Start () {
 
 			}
 			if(PlayerPrefs.GetInt("LevelNumber")==21){
-				valus.text = Mathf.Round(-(leafcut.a/b*100-100)).ToString();
+				valus.text = Mathf.Round(-(leafcut.leavesLeft/b*100-100)).ToString();
 
-			if(win == false && leafcut.a == 0)
+			if(win == false && leafcut.leavesLeft == 0)
 				{
 					GamePoint.game.EndCanWin();
 					win = true;
@@ -350,8 +350,8 @@ void Start () {
 
 			}
 			if(PlayerPrefs.GetInt("LevelNumber")==24){
-				valus.text = (-(thirdpe.lvl6/b*100f-100f)).ToString();
-			if(win == false && thirdpe.lvl6 == 0)
+				valus.text = (-(thirdpe.plantsLeft/b*100f-100f)).ToString();
+			if(win == false && thirdpe.plantsLeft == 0)
 				{
 					GamePoint.game.EndCanWin();
 					win = true;

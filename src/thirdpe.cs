@@ -1,39 +1,39 @@
 using UnityEngine;
 
 /// <summary>
-/// Third-person work vehicle. lvl6 counts the plant jobs still to do on levels 6, 12, 18 and 24;
-/// slis reads it there.
+/// Third-person work vehicle. plantsLeft counts the plant jobs still to do on levels 6, 12, 18 and
+/// 24; slis reads it there.
 /// </summary>
 public class thirdpe : MonoBehaviour {
 	public static thirdpe th;
-	public static int lvl6;
+	public static int plantsLeft;
 	void Awake () {
 		th = this;
 	}
 	void Start () {
 		if (PlayerPrefs.GetInt("LevelNumber") == 6)
 		{
-			lvl6 = 5;
+			plantsLeft = 5;
 		}
 		if (PlayerPrefs.GetInt("LevelNumber") == 12)
 		{
-			lvl6 = 10;
+			plantsLeft = 10;
 		}
 		if (PlayerPrefs.GetInt("LevelNumber") == 18)
 		{
-			lvl6 = 5;
+			plantsLeft = 5;
 		}
 		if (PlayerPrefs.GetInt("LevelNumber") == 24)
 		{
-			lvl6 = 10;
+			plantsLeft = 10;
 		}
 	}
 	// A plant was pulled.
 	public void org () {
-		lvl6--;
+		plantsLeft--;
 	}
 	// A plant was cut.
 	public void org1 () {
-		lvl6--;
+		plantsLeft--;
 	}
 }

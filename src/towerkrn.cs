@@ -24,7 +24,7 @@ public class towerkrn : MonoBehaviour {
 	/// <summary>
 	/// Static counter of blocks picked; it is shared across instances and reset in Start.
 	/// </summary>
-	public static int a=0;
+	public static int picked=0;
 
 	/// <summary>
 	/// Set in Awake so other scripts can use it before any Start runs.
@@ -35,9 +35,9 @@ public class towerkrn : MonoBehaviour {
 	}
 	void Start () {
 
-		a = 0;
-		if(a>3){
-			a=0;
+		picked = 0;
+		if(picked>3){
+			picked=0;
 		}
 		if (PlayerPrefs.GetInt ("LevelNumber") == 3) {
 			camera1.SetActive(true);
@@ -125,61 +125,61 @@ public class towerkrn : MonoBehaviour {
 	}
 	/// <summary>
 	/// Each press shrinks Y by 0.7 on its scale, switches to camera2 and lifts the block at index
-	/// a.
+	/// picked.
 	/// </summary>
 	public void blockbtn () {
 		Y.transform.localScale -= new Vector3 (0, 0.7f, 0);
 		btns [0].SetActive (false);
 		camera1.SetActive (false);
 		camera2.SetActive (true);
-		// Each level uses its own block array, with index a from 0 to 3; when a is 4 or more, only
-		// the scale and camera change.
+		// Each level uses its own block array, with index picked from 0 to 3; when it is 4 or more,
+		// only the scale and camera change.
 		if (PlayerPrefs.GetInt ("LevelNumber") == 1) {
-			if (a == 0)
+			if (picked == 0)
 				{
 					blocks [0].SetActive (false);
 					blocks1 [0].SetActive (true);
 				}
 			
-			if (a == 1)
+			if (picked == 1)
 				{
 					blocks [1].SetActive (false);
 					blocks1 [0].SetActive (true);
 				}
 			
-			if (a == 2)
+			if (picked == 2)
 				{
 					blocks [2].SetActive (false);
 					blocks1 [0].SetActive (true);
 				}
 			
-			if (a == 3)
+			if (picked == 3)
 				{
 					blocks [3].SetActive (false);
 					blocks1 [0].SetActive (true);
 				}
 		}
 		if (PlayerPrefs.GetInt ("LevelNumber") == 3) {
-			if (a == 0)
+			if (picked == 0)
 				{
 					blvl3 [0].SetActive (false);
 					blocks1 [0].SetActive (true);
 				Debug.Log ("lvl3");
 				}
 			
-			if (a == 1)
+			if (picked == 1)
 				{
 					blvl3 [1].SetActive (false);
 					blocks1 [0].SetActive (true);
 				}
 			
-			if (a == 2)
+			if (picked == 2)
 				{
 					blvl3 [2].SetActive (false);
 					blocks1 [0].SetActive (true);
 				}
 			
-			if (a == 3)
+			if (picked == 3)
 				{
 					blvl3 [3].SetActive (false);
 					blocks1 [0].SetActive (true);
@@ -187,125 +187,125 @@ public class towerkrn : MonoBehaviour {
 
 		}
 		if (PlayerPrefs.GetInt ("LevelNumber") == 6) {
-			if (a == 0)
+			if (picked == 0)
 				{
 					blocks [0].SetActive (false);
 					blocks1 [0].SetActive (true);
 				}
 			
-			if (a == 1)
+			if (picked == 1)
 				{
 					blocks [1].SetActive (false);
 					blocks1 [0].SetActive (true);
 				}
 			
-			if (a == 2)
+			if (picked == 2)
 				{
 					blocks [2].SetActive (false);
 					blocks1 [0].SetActive (true);
 				}
 			
-			if (a == 3)
+			if (picked == 3)
 				{
 					blocks [3].SetActive (false);
 					blocks1 [0].SetActive (true);
 				}
 		}
 		if (PlayerPrefs.GetInt ("LevelNumber") == 8) {
-			if (a == 0)
+			if (picked == 0)
 				{
 					blvl8 [0].SetActive (false);
 					blocks1 [0].SetActive (true);
 				}
 			
-			if (a == 1)
+			if (picked == 1)
 				{
 					blvl8 [1].SetActive (false);
 					blocks1 [0].SetActive (true);
 				}
 			
-			if (a == 2)
+			if (picked == 2)
 				{
 					blvl8 [2].SetActive (false);
 					blocks1 [0].SetActive (true);
 				}
 			
-			if (a == 3)
+			if (picked == 3)
 				{
 					blvl8 [3].SetActive (false);
 					blocks1 [0].SetActive (true);
 				}
 		}
 		if (PlayerPrefs.GetInt ("LevelNumber") == 11) {
-			if (a == 0)
+			if (picked == 0)
 				{
 					blocks [0].SetActive (false);
 					blocks1 [0].SetActive (true);
 				}
 			
-			if (a == 1)
+			if (picked == 1)
 				{
 					blocks [1].SetActive (false);
 					blocks1 [0].SetActive (true);
 				}
 			
-			if (a == 2)
+			if (picked == 2)
 				{
 					blocks [2].SetActive (false);
 					blocks1 [0].SetActive (true);
 				}
 			
-			if (a == 3)
+			if (picked == 3)
 				{
 					blocks [3].SetActive (false);
 					blocks1 [0].SetActive (true);
 				}
 		}
 		if (PlayerPrefs.GetInt ("LevelNumber") == 13) {
-			if (a == 0)
+			if (picked == 0)
 				{
 					blvl13 [0].SetActive (false);
 					blocks1 [0].SetActive (true);
 				}
 			
-			if (a == 1)
+			if (picked == 1)
 				{
 					blvl13[1].SetActive (false);
 					blocks1 [0].SetActive (true);
 				}
 			
-			if (a == 2)
+			if (picked == 2)
 				{
 					blvl13[2].SetActive (false);
 					blocks1 [0].SetActive (true);
 				}
 			
-			if (a == 3)
+			if (picked == 3)
 				{
 					blvl13[3].SetActive (false);
 					blocks1 [0].SetActive (true);
 				}
 		}
 		if (PlayerPrefs.GetInt ("LevelNumber") == 16) {
-			if (a == 0)
+			if (picked == 0)
 				{
 					blocks [0].SetActive (false);
 					blocks1 [0].SetActive (true);
 				}
 			
-			if (a == 1)
+			if (picked == 1)
 				{
 					blocks [1].SetActive (false);
 					blocks1 [0].SetActive (true);
 				}
 			
-			if (a == 2)
+			if (picked == 2)
 				{
 					blocks [2].SetActive (false);
 					blocks1 [0].SetActive (true);
 				}
 			
-			if (a == 3)
+			if (picked == 3)
 				{
 					blocks [3].SetActive (false);
 					blocks1 [0].SetActive (true);
@@ -313,32 +313,32 @@ public class towerkrn : MonoBehaviour {
 		}
 		// Level 18 uses the same blvl13 array as level 13.
 		if (PlayerPrefs.GetInt ("LevelNumber") == 18) {
-			if (a == 0)
+			if (picked == 0)
 				{
 					blvl13 [0].SetActive (false);
 					blocks1 [0].SetActive (true);
 				}
 			
-			if (a == 1)
+			if (picked == 1)
 				{
 					blvl13[1].SetActive (false);
 					blocks1 [0].SetActive (true);
 				}
 			
-			if (a == 2)
+			if (picked == 2)
 				{
 					blvl13[2].SetActive (false);
 					blocks1 [0].SetActive (true);
 				}
 			
-			if (a == 3)
+			if (picked == 3)
 				{
 					blvl13[3].SetActive (false);
 					blocks1 [0].SetActive (true);
 				}
 		}
 		// Increments even when no block matched, so every later press moves on to the next block.
-		a++;
+		picked++;
 	}
 
 

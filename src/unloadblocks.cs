@@ -1,14 +1,14 @@
 using UnityEngine;
 
 /// <summary>
-/// Unloading zone: a counts the "blocks" objects that have entered it.
+/// Unloading zone: unloaded counts the "blocks" objects that have entered it.
 /// </summary>
 public class unloadblocks : MonoBehaviour {
-	public static int a;
+	public static int unloaded;
 	void OnTriggerEnter (Collider other) {
 		if (other.gameObject.tag == "blocks")
 		{
-			a++;
+			unloaded++;
 		}
 	}
 }

@@ -165,11 +165,11 @@ public class LevelTests : GameTest
     {
         StartLevel(8);
         Play("touch Worker Marker1", "part Worker Marker1", "touch Worker Marker1", "wait 0.1");
-        Assert.Equal(17, planon.a);
+        Assert.Equal(17, planon.markersLeft);
 
         StartLevel(9);
         Play("touch Cutter Leaf1", "part Cutter Leaf1", "touch Cutter Leaf1", "wait 4.1");
-        Assert.Equal(7, leafcut.a);
+        Assert.Equal(7, leafcut.leavesLeft);
         Assert.Equal("12", Text("Progress"));
     }
 }

@@ -112,9 +112,9 @@ public class MachineTests : GameTest
     {
         StartLevel(1);
         Play("touch Cargo1 UnloadZone", "touch Cargo2 UnloadZone", "touch Cargo3 UnloadZone", "wait 0.1");
-        Assert.Equal(3, unloadblocks.a);
+        Assert.Equal(3, unloadblocks.unloaded);
         Play("part Cargo1 UnloadZone", "touch Cargo1 UnloadZone", "wait 0.1");
-        Assert.Equal(0, unloadblocks.a);
+        Assert.Equal(0, unloadblocks.unloaded);
     }
 
     [Fact]

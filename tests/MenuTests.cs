@@ -77,7 +77,7 @@ public class MenuTests : GameTest
         Assert.Equal(0f, Get<Image>("Fill2").fillAmount);
         Play("wait 1");
         Assert.Equal(1f, Get<Image>("Fill2").fillAmount);
-        Assert.True(imagfilling.ff);
+        Assert.True(imagfilling.filled);
         Play("click Play");
         Assert.Equal(0f, Get<Image>("Fill1").fillAmount);
         Assert.Equal(0f, Get<Image>("Fill2").fillAmount);

@@ -431,19 +431,19 @@ public class GamePoint : MonoBehaviour
             if (PlayerPrefs.GetInt("LevelNumber") == 2)
             {
                 // Planting is triggered by "block" only on levels 2, 8, 14 and 20.
-                plantanicon.p.planting();
+                plantanicon.instance.planting();
             }
             if (PlayerPrefs.GetInt("LevelNumber") == 8)
             {
-                plantanicon.p.planting();
+                plantanicon.instance.planting();
             }
             if (PlayerPrefs.GetInt("LevelNumber") == 14)
             {
-                plantanicon.p.planting();
+                plantanicon.instance.planting();
             }
             if (PlayerPrefs.GetInt("LevelNumber") == 20)
             {
-                plantanicon.p.planting();
+                plantanicon.instance.planting();
             }
         }
 

@@ -12,7 +12,7 @@ public class crancon2 : MonoBehaviour
     /// <summary>
     /// Set in Awake, before any Start runs, so loader can call the stop methods.
     /// </summary>
-    public static crancon2 sou;
+    public static crancon2 instance;
     public  AudioSource v1;
 
     void Start()
@@ -22,7 +22,7 @@ public class crancon2 : MonoBehaviour
     }
     private void Awake()
     {
-        sou = this;
+        instance = this;
     }
     public void right1()
     {

@@ -2,7 +2,7 @@ using UnityEngine;
 
 public class cutterani : MonoBehaviour {
     private Animator animator;
-    public static cutterani co;
+    public static cutterani instance;
     public AudioSource cut;
     void Start()
     {
@@ -10,9 +10,9 @@ public class cutterani : MonoBehaviour {
     }
     void Awake()
     {
-        // Other scripts reach this through cutterani.co, so the last instance to wake is the one
-        // they get.
-        co = this;
+        // Other scripts reach this through cutterani.instance, so the last instance to wake is the
+        // one they get.
+        instance = this;
         animator = GetComponent<Animator>();
     }
      public void cut11()

@@ -6,7 +6,7 @@ public class imagfilling : MonoBehaviour
 {
     public Image img1;
     public Image img2;
-    public static imagfilling img;
+    public static imagfilling instance;
     public static bool filled;
     void Start()
     {
@@ -16,7 +16,7 @@ public class imagfilling : MonoBehaviour
 
     void Awake()
     {
-        img = this;
+        instance = this;
     }
 
     // Update is called once per frame

@@ -6,12 +6,12 @@ public class imgflng2 : MonoBehaviour
 {
     public Image panelim;
     public Canvas poi;
-    public static imgflng2 aka;
+    public static imgflng2 instance;
     public static bool adp;
     void Awake()
     {
         panelim.fillAmount = 0;
-        aka = this;
+        instance = this;
         adp = false;
     }
 

@@ -10,7 +10,7 @@ public class jackscrpt : MonoBehaviour
     Animator animator;
     public GameObject jeck1, jeck12, jeck13, jeckcube, jeckcube2;
     Animation jackAnimation;
-    public static jackscrpt pl;
+    public static jackscrpt instance;
 
     void Start()
     {
@@ -19,7 +19,7 @@ public class jackscrpt : MonoBehaviour
     }
     void Awake()
     {
-        pl = this;
+        instance = this;
     }
 
     public void Anim()

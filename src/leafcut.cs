@@ -44,8 +44,8 @@ public class leafcut : MonoBehaviour {
 
     void cutDone()
     {
-        cutterani.co.cutoff11();
-        thirdpe.th.org1();
+        cutterani.instance.cutoff11();
+        thirdpe.instance.org1();
         particle.gameObject.SetActive(false);
         rect.SetActive(false);
         // countable gates this leaf's decrement and is set again by a new cut of it or 3 seconds after

@@ -40,9 +40,9 @@ public class loader : MonoBehaviour
         machinebefore.SetActive(false);
         krncam.SetActive(false);
         // Clears both turn flags and stops the motor sound; needs a crancon2 that has run Awake,
-        // or sou is null.
-        crancon2.sou.rightfalse();
-        crancon2.sou.leftfalse();
+        // or instance is null.
+        crancon2.instance.rightfalse();
+        crancon2.instance.leftfalse();
     }
 
     // Update is called once per frame

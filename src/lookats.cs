@@ -3,15 +3,15 @@ using UnityEngine;
 public class lookats : MonoBehaviour {
     public GameObject CubeArrow;
     private Animator animator;
-    public static lookats a;
+    public static lookats instance;
 	// Use this for initialization
 	void Start () {
        
     }
     void Awake()
     {
-        // Other scripts reach this through lookats.a, so the last instance to wake wins.
-        a = this;
+        // Other scripts reach this through lookats.instance, so the last instance to wake wins.
+        instance = this;
         animator = GetComponent<Animator>();
     }
     public void plantpulll()

@@ -6,7 +6,7 @@ using UnityEngine;
 public class planon : MonoBehaviour {
 	public GameObject plant;
 	public static int markersLeft;
-	public static planon b;
+	public static planon instance;
 	// Use this for initialization
 	void Start () {
 	}
@@ -28,7 +28,7 @@ public class planon : MonoBehaviour {
 		if (PlayerPrefs.GetInt("LevelNumber") == 20){
 			markersLeft = 18;
 		}
-		b = this;
+		instance = this;
 	}
 	void OnTriggerEnter(Collider other) {
 		if(other.gameObject.tag == "Player"){ 

@@ -2,14 +2,14 @@ using UnityEngine;
 
 public class plantanicon : MonoBehaviour {
 	Animator animator;
-	public static plantanicon p;
+	public static plantanicon instance;
 	public AudioSource a;
 	// Use this for initialization
 	void Start () {
 	
 	}
 	void Awake(){ 
-		p = this;
+		instance = this;
 
 	}
 	/// <summary>

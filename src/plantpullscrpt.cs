@@ -49,7 +49,7 @@ public class plantpullscrpt : MonoBehaviour {
 		Invoke("countPull",1f);
 	}
 	void countPull(){ 
-		thirdpe.th.org ();
+		thirdpe.instance.org ();
 	}
 	// Update is called once per frame
 	void Update () {

@@ -3,12 +3,12 @@ using UnityEngine.UI;
 
 public class sliderscript : MonoBehaviour {
 	public Slider mainSlider;
-	public static sliderscript svalu;
+	public static sliderscript instance;
 	// Use this for initialization
 
 	void Start () {
 		// Exposes the last started instance through a static field.
-		svalu = this;
+		instance = this;
       mainSlider.value =0;
 	
 	}

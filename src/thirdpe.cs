@@ -5,10 +5,10 @@ using UnityEngine;
 /// 24; slis reads it there.
 /// </summary>
 public class thirdpe : MonoBehaviour {
-	public static thirdpe th;
+	public static thirdpe instance;
 	public static int plantsLeft;
 	void Awake () {
-		th = this;
+		instance = this;
 	}
 	void Start () {
 		if (PlayerPrefs.GetInt("LevelNumber") == 6)

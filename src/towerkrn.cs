@@ -16,7 +16,7 @@ public class towerkrn : MonoBehaviour {
 	public GameObject[] blvl8;
 	public GameObject[] blvl13;
 	public GameObject[] blvl18;
-	public static towerkrn tw;
+	public static towerkrn instance;
 
 
 
@@ -30,7 +30,7 @@ public class towerkrn : MonoBehaviour {
 	/// Set in Awake so other scripts can use it before any Start runs.
 	/// </summary>
 	void Awake () {
-		tw = this;
+		instance = this;
 
 	}
 	void Start () {

@@ -14,8 +14,7 @@ public class PathShow : MonoBehaviour
 			// unclosed.
 			if (i > 1 && AllPaths[i] != transform)
 			{
-				int a = i - 1;
-				Gizmos.DrawLine(AllPaths[a].position, AllPaths[i].position);
+				Gizmos.DrawLine(AllPaths[i - 1].position, AllPaths[i].position);
 			}
 		}
 	}

@@ -14,7 +14,6 @@ public class ShareImage : MonoBehaviour
 
     private IEnumerator takeScreenshotAndSave()
     {
-        string path = string.Empty;
         promos.SetActive(true);
 
         // Pixels are read only after the frame has finished rendering, so the promo banner enabled
@@ -40,7 +39,7 @@ public class ShareImage : MonoBehaviour
         // below has a folder to land in.
         Directory.CreateDirectory(Application.persistentDataPath + "/Renlano");
 
-        path = Application.persistentDataPath + "/Renlano/GamePromo.png";
+        string path = Application.persistentDataPath + "/Renlano/GamePromo.png";
 
         // Each share overwrites the same file, so only the latest screenshot is kept on disk.
         File.WriteAllBytes(path, imageBytes);

@@ -8,14 +8,14 @@ using UnityEngine.UI;
 /// </summary>
 public class cran2 : MonoBehaviour
 {
-    UnityEngine.UI.Slider bar;
+    Slider bar;
     public GameObject X;
 
     void Start()
     {
         // Needs a Slider on the same object; without one, bar is null and Update throws every
         // frame.
-        bar = gameObject.GetComponent<UnityEngine.UI.Slider>();
+        bar = gameObject.GetComponent<Slider>();
         // Starting at 0 makes the first frame set the 10-degree rest tilt.
         bar.value = 0;
         print(bar);

@@ -8,12 +8,12 @@ using UnityEngine.UI;
 /// </summary>
 public class cran3 : MonoBehaviour
 {
-    UnityEngine.UI.Slider bar;
+    Slider bar;
     public GameObject X;
     void Start()
     {
         // Needs a Slider on this object; without one, bar is null and Update throws every frame.
-        bar = gameObject.GetComponent<UnityEngine.UI.Slider>();
+        bar = gameObject.GetComponent<Slider>();
         bar.value = 0;
         print(bar);
     }

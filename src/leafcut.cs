@@ -33,9 +33,8 @@ public class leafcut : MonoBehaviour {
         { 
             leaves.gameObject.SetActive(false);
             particle.gameObject.SetActive(true);
-            Collider collider =GetComponent<Collider>();
             // Turning off the collider means each leaf counts once.
-            collider.enabled = false;
+            GetComponent<Collider>().enabled = false;
             Invoke("cutDone",4f);
             countable = true;
 

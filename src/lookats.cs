@@ -34,9 +34,7 @@ public class lookats : MonoBehaviour {
     {
         if (GameObject.FindWithTag("pullplant") != null)
         {
-            GameObject[] gos;
-            gos = GameObject.FindGameObjectsWithTag("pullplant");
-            GameObject closest;
+            GameObject[] gos = GameObject.FindGameObjectsWithTag("pullplant");
             float distance = Mathf.Infinity;
             Vector3 position = transform.position;
             foreach (GameObject go in gos)
@@ -47,25 +45,21 @@ public class lookats : MonoBehaviour {
                 float curDistance = diff.sqrMagnitude;
                 if (curDistance < distance)
                 {
-                    closest = go;
                     distance = curDistance;
                     Vector3 targetDir = go.transform.position - transform.position;
                     // Flattening the direction keeps the turn to yaw only. A target straight above
                     // or below gives a zero direction.
                     targetDir.y = 0.0f;
-                    Quaternion rotation = Quaternion.LookRotation(targetDir);
                     // The vehicle turns only when a nearer object is found, so the nearest one gets
                     // the last, whole turn.
-                    transform.rotation = rotation;
+                    transform.rotation = Quaternion.LookRotation(targetDir);
                 }
             }
 
         }
         if (GameObject.FindWithTag("plantcut") != null)
         {
-            GameObject[] gos;
-            gos = GameObject.FindGameObjectsWithTag("plantcut");
-            GameObject closest;
+            GameObject[] gos = GameObject.FindGameObjectsWithTag("plantcut");
             float distance = Mathf.Infinity;
             Vector3 position = transform.position;
             foreach (GameObject go in gos)
@@ -74,12 +68,10 @@ public class lookats : MonoBehaviour {
                 float curDistance = diff.sqrMagnitude;
                 if (curDistance < distance)
                 {
-                    closest = go;
                     distance = curDistance;
                     Vector3 targetDir = go.transform.position - transform.position;
                     targetDir.y = 0.0f;
-                    Quaternion rotation = Quaternion.LookRotation(targetDir);
-                    transform.rotation = rotation;
+                    transform.rotation = Quaternion.LookRotation(targetDir);
                 }
             }
 

@@ -32,9 +32,8 @@ public class planon : MonoBehaviour {
 	}
 	void OnTriggerEnter(Collider other) {
 		if(other.gameObject.tag == "Player"){ 
-			Collider coll = GetComponent<Collider>();
 			// Disabling the collider makes each marker count only once.
-			coll.enabled = false;
+			GetComponent<Collider>().enabled = false;
 			markersLeft -- ;
 			Invoke ("showPlant",1f);
 

@@ -42,9 +42,8 @@ public class road_elements : MonoBehaviour {
 		cam.SetActive (true);
 		camoof.SetActive (false);
 		rcccanvas.SetActive (false);
-		Rigidbody rb = truck.GetComponent<Rigidbody> ();
 		// This freezes position only; rotation stays free.
-		rb.constraints = RigidbodyConstraints.FreezePosition;
+		truck.GetComponent<Rigidbody> ().constraints = RigidbodyConstraints.FreezePosition;
         Invoke("win", 5);
 	}
     void win()
